@@ -26,7 +26,8 @@ namespace TalleVia {
 
         string[] args;
         private int iFilesToDownload = 2;
-        private string sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string sUpdateHost = System.Configuration.ConfigurationManager.AppSettings["UpdateHost"] ?? "www.belmevan.example";
+        private string sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
         public Update_Form(string[] args) {
             InitializeComponent();
@@ -48,7 +49,7 @@ namespace TalleVia {
                 iFilesToDownload = 1;
                 Cursor.Current = Cursors.WaitCursor;
                 Cursor.Show();
-                sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
                 Parametri.url = "http://" + args[0] + "/Tortara" + args[1] + ".sdf";
 
@@ -71,8 +72,8 @@ namespace TalleVia {
                 backgroundWorker1.RunWorkerAsync();
             } else {//update
 
-                sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-                Parametri.url = "http://www.belmevan.example//download/Tortara/Update/Tortara.exe";
+                sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+                Parametri.url = "http://" + sUpdateHost + "//download/Tortara/Update/Tortara.exe";
                 Parametri.fileName = sCurrentDir + "\\TortaraNEW.exe";
 
                 if (File.Exists(Parametri.fileName)) {
@@ -113,7 +114,7 @@ namespace TalleVia {
 
                     try {
                         if (iFilesToDownload > 0) {
-                            Parametri.url = "http://www.belmevan.example//download/Tortara/Update/Tortara.exe.config";
+                            Parametri.url = "http://" + sUpdateHost + "//download/Tortara/Update/Tortara.exe.config";
                             Parametri.fileName = sCurrentDir + "\\Tortara.exe.config";
                             backgroundWorker1.RunWorkerAsync();
                         } else {
@@ -210,14 +211,14 @@ namespace TalleVia {
         }
         private void getDBFile() { //download file to update
 
-            TalleVia.TortaraReference.TortaraService service = new TalleVia.TortaraReference.TortaraService();
+            Tortara.TortaraReference.TortaraService service = new Tortara.TortaraReference.TortaraService();
             service.Url = "http://" + args[0] + "/Tortara/TortaraService?WSDL";
             try {
                 byte[] b = service.getFile(args[1]);
                 try {
 
                     // Create a file to write data to.
-                    string sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                    string sCurrentDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
                     FileStream str = new FileStream(sCurrentDir + "\\Command\\Tortara.sdf", FileMode.Create, FileAccess.Write);
                     str.Write(b, 0, b.Length);

@@ -10,9 +10,6 @@ namespace Tortara.TortaraReference {
     // The serializer can only turn an xsi:type in a response into one of the types listed here.
     // Values typed as object, such as the elements of the object[] results below, depend on this
     // list. If a type is removed, elements of that type no longer come back as that class.
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="TortaraPortBinding", Namespace="http://server/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(promenaLozinkeResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(setPopisAndroidResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getDokStavkeKontrolaPrijemaMp))]

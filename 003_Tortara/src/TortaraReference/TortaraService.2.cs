@@ -8,9 +8,6 @@ namespace Tortara.TortaraReference {
     
     
     /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="TortaraPortBinding", Namespace="http://server/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(promenaLozinkeResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(setPopisAndroidResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getDokStavkeKontrolaPrijemaMp))]

@@ -9,9 +9,6 @@ namespace Tortara.TortaraReference {
     using System.ComponentModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="TortaraPortBinding", Namespace="http://server/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getDokStavkeKontrolaPrijemaMp))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getMPObjekt))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IOException))]

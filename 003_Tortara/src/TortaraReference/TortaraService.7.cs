@@ -7,9 +7,6 @@ namespace Tortara.TortaraReference {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="TortaraPortBinding", Namespace="http://server/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(oznaciPreuzeteKomit))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getDokument))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getDate))]

@@ -12,9 +12,6 @@ namespace Tortara.TortaraReference {
     // entry is removed, any response holding that type fails to deserialize. The list is also what
     // lets request and response wrapper types pass through untyped object slots. The class is
     // partial, so another declaration can add members without touching this file.
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="TortaraPortBinding", Namespace="http://server/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(promenaLozinkeResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(setPopisAndroidResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getDokKontrolaPrijemaVp))]

@@ -14,9 +14,6 @@ namespace Tortara.TortaraReference {
     // parameter of imaNemaKolicina can carry elements of any of these types. Only registered types
     // can be read back from their xsi:type marker or written with one. Removing an entry can make
     // deserialization fail for replies that carry that type.
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="TortaraPortBinding", Namespace="http://server/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(promenaLozinkeResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(setPopisAndroidResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(getDokStavkeKontrolaPrijemaMp))]
