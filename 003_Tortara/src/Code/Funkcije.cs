@@ -20,7 +20,7 @@ namespace Tortara.Code
         private string ascii = "";
         private string ascii2 = "";
         Config cfg = new Config();
-        string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
         public Funkcije() 
         {

@@ -12,7 +12,7 @@ namespace Tortara.Command {
     /// Local SQL Server Compact access for retail requisitions, document code '1R'. Each public
     /// method opens its own DBConnect and closes it before returning.
     /// </summary>
-    public class SqlIzdavanjeRobe {
+    public class PorucenoTrebovanjeMP {
         public DBConnect db; //konekcija sa bazom
         private SqlCeCommand insCmd;
         private SqlCeDataReader rdr;
@@ -21,7 +21,7 @@ namespace Tortara.Command {
         private ArrayList primljeneStavke;
         private DataTable dt;
 
-        public SqlIzdavanjeRobe() {
+        public PorucenoTrebovanjeMP() {
         }
 
         public DataTable nadjiSve() {

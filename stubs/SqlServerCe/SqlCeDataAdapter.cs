@@ -1,0 +1,18 @@
+// Stand-in for SQL Server Compact's SqlCeDataAdapter: fills DataTables and DataSets through the stand-in's command.
+using System.Data.Common;
+
+namespace System.Data.SqlServerCe
+{
+    public sealed class SqlCeDataAdapter : DbDataAdapter
+    {
+        public SqlCeDataAdapter() { }
+        public SqlCeDataAdapter(SqlCeCommand selectCommand) { SelectCommand = selectCommand; }
+        public SqlCeDataAdapter(string selectCommandText, SqlCeConnection connection) { SelectCommand = new SqlCeCommand(selectCommandText, connection); }
+
+        public new SqlCeCommand SelectCommand
+        {
+            get { return (SqlCeCommand)base.SelectCommand; }
+            set { base.SelectCommand = value; }
+        }
+    }
+}
