@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using MeldaLix.TortaraReference;
+using Tortara.TortaraReference;
 
 namespace MeldaLix.Code
 {

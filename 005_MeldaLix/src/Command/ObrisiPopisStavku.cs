@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
+using Tortara.Command;
 using System.Web.Services.Description;
 
 

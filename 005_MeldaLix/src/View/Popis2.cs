@@ -29,7 +29,7 @@ namespace MeldaLix.View
 
 		int brStavki = 0;
 		string jm = "";
-		private MeldaLix.Command.NadjiRobu nadjiRobu = new NadjiRobu();
+		private Tortara.Command.Artikli nadjiRobu = new Tortara.Command.Artikli();
 		private MeldaLix.Command.DodajPopisStavku dps = new DodajPopisStavku();
 
 		private System.Windows.Forms.Label labelStavki;
@@ -259,7 +259,7 @@ namespace MeldaLix.View
 						string barkod = barkodTextBox.Text.ToString().Trim();
 
 						tableArtikal = new System.Data.DataTable();
-						tableArtikal = nadjiRobu.nadjiPoBarkodu(barkod, checkBoxProdajnaCena.Checked);
+						tableArtikal = nadjiRobu.nadjiPoBarkoduPopis(barkod, checkBoxProdajnaCena.Checked);
 
 						// An unknown code is left selected so the next scan overwrites it.
 						if(tableArtikal.Rows.Count < 1)
