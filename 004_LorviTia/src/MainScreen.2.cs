@@ -22,7 +22,6 @@ namespace LorviTia
     {
         private Tortara.Code.Funkcije fn = new Tortara.Code.Funkcije();
 
-        private System.ComponentModel.IContainer components = null;
 
         private LorviTia.Command.ObrisiMaticnePodatke omp = new LorviTia.Command.ObrisiMaticnePodatke();
         private LorviTia.Command.PostaviPodesavanja pod = new LorviTia.Command.PostaviPodesavanja();

@@ -189,10 +189,10 @@ namespace LorviTia
                     aTrebovanjaS.Add(reader[8].ToString().Trim());
                     aTrebovanjaS.Add(reader[9].ToString().Trim());
                     aTrebovanjaS.Add(reader[10].ToString().Trim());
-                    // Column 10 is pushed twice, once trimmed and once cut at the first space, and
-                    // column 11 is never read; consumers of aTrebovanjaS index by this exact
+                    // Column 11 (vp_dan) is cut at the first space like the other dates;
+                    // consumers of aTrebovanjaS index by this exact
                     // layout, so changing it shifts every later field.
-                    temp = reader[10].ToString().Split(' ');
+                    temp = reader[11].ToString().Split(' ');
                     aTrebovanjaS.Add(temp[0]);
                     string sifraServiserTemp = reader[12].ToString().Trim();
                     // An empty line code is replaced by "01" before conversion, so the line list
@@ -370,7 +370,7 @@ namespace LorviTia
                         aTrebovanjaS.Add(reader[8].ToString().Trim());
                         aTrebovanjaS.Add(reader[9].ToString().Trim());
                         aTrebovanjaS.Add(reader[10].ToString().Trim());
-                        temp = reader[10].ToString().Split(' ');
+                        temp = reader[11].ToString().Split(' ');
                         aTrebovanjaS.Add(temp[0]);
                         string sifraServiserTemp = reader[12].ToString().Trim();
                         if (sifraServiserTemp.Equals(""))
@@ -496,7 +496,7 @@ namespace LorviTia
                     aMPTrebS.Add(reader[8].ToString().Trim());
                     aMPTrebS.Add(reader[9].ToString().Trim());
                     aMPTrebS.Add(reader[10].ToString().Trim());
-                    temp = reader[10].ToString().Split(' ');
+                    temp = reader[11].ToString().Split(' ');
                     aMPTrebS.Add(temp[0]);
                     if (!reader[12].ToString().Trim().Equals(""))
                     {
@@ -538,7 +538,7 @@ namespace LorviTia
             string vratiError = "";
             // A new service proxy is built on every call so the URL always comes from the current
             // fn.getWSDLVP() value.
-            tortaraService = new LorviTia.TortaraReference.TortaraService();
+            tortaraService = new Tortara.TortaraReference.TortaraService();
             tortaraService.Url = fn.getWSDLVP();
 
             try

@@ -215,6 +215,7 @@ namespace LorviTia
                         // combo box, so a store must be selected by then.
                         if (parametri.Count > 0)
                             preuzmiSifMPOB();
+                        if (parametri.Count > 0) comboBoxMPObj.SelectedIndex = comboBoxMPObj.FindString(parametri[1] + ":");
                    
                             checkBoxSviArtikli.Checked = true;// svi artikli za MP trebovanje
                         

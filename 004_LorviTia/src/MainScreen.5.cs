@@ -250,7 +250,7 @@ namespace LorviTia
                 if (aSifFil.Count > 0) listBoxRezultat.Items.Add("Preuzeto filijala : "+(aSifFil.Count/3));
                 if (aPda.Count > 0) listBoxRezultat.Items.Add("Preuzeto pda : " + (aPda.Count / 3));          
                 if (aLozinke.Count > 0) listBoxRezultat.Items.Add("Preuzeto lozinki : " + (aLozinke.Count / 5));          
-                if (aArtikli.Count > 0) listBoxRezultat.Items.Add("Preuzeto artikala : " + (aArtikli.Count / 16));
+                if (aArtikli.Count > 0) listBoxRezultat.Items.Add("Preuzeto artikala : " + (aArtikli.Count / 17));
                 if (aBarKod.Count > 0) listBoxRezultat.Items.Add("Preuzeto barkodova: " + (aBarKod.Count / 3));
                 if (aKomit.Count > 0) listBoxRezultat.Items.Add("Preuzeto komitenata : " + (aKomit.Count / 11));
                 if (aMPObjekt.Count > 0) listBoxRezultat.Items.Add("Preuzeto objekata komitenata : " + (aMPObjekt.Count / 5));
@@ -614,7 +614,7 @@ namespace LorviTia
 				{
 					// For the other device type, the SQLite working copy is made from a different
 					// template name.
-					File.Copy(".\\Command\\matasoftbk" + deviceID + ".sqlite", ".\\Command\\belmevan" + deviceID + ".sqlite", true);
+					File.Copy(".\\Command\\belmevanbk" + deviceID + ".sqlite", ".\\Command\\belmevan" + deviceID + ".sqlite", true);
 					Indeksiraj IND = new Indeksiraj();
 					if(IND.kreirajA(deviceID))					
 						MessageBox.Show("Baza uspesno kreirana i indeksirana!","Obavestenje");

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using OpenNETCF.Desktop.Communication;
 using System.Data.SqlServerCe;
-using LorviTia.TortaraReference;
+using Tortara.TortaraReference;
 using System;
 using System.Collections;
 using System.Data.SQLite;
@@ -44,7 +44,7 @@ namespace LorviTia
         System.Windows.Forms.Label labelPoruka2;
 
         private RAPI myRapi;
-        private LorviTia.TortaraReference.TortaraService tortaraService;
+        private Tortara.TortaraReference.TortaraService tortaraService;
         ArrayList metodeZaSinhroPC;
         ArrayList metodeZaSinhroPCPDA;
         ArrayList metodeZaSinhroPCAndroid;

@@ -18,9 +18,9 @@ namespace LorviTia.Command
         /// The connection is opened here and closed at the end of add, so one instance serves a
         /// single add call.
         /// </summary>
-        public DodajPorucenoMPTreb()
+        public DodajPorucenoMPTreb(string deviceID = "")
         {
-            db = new DBConnect("bk");
+            db = new DBConnect("bk" + deviceID);
             db.conn.Open();
             insCmd = db.conn.CreateCommand();
         }

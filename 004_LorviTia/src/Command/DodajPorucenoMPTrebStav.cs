@@ -16,9 +16,9 @@ namespace LorviTia.Command
         private string sql;
         private string status = "";
 
-        public DodajPorucenoMPTrebStav()
+        public DodajPorucenoMPTrebStav(string deviceID = "")
         {
-            db = new DBConnect("bk");
+            db = new DBConnect("bk" + deviceID);
             db.conn.Open();
 
             insCmd = db.conn.CreateCommand();

@@ -20,10 +20,10 @@ namespace LorviTia.Command
         Funkcije fn = new Funkcije();
 
         //konstruktor
-        public DodajTerenskoTrebovanje()
+        public DodajTerenskoTrebovanje(string deviceID = "")
         {
             // The connection opens here and stays open across add; it is closed only in addS.
-            db = new DBConnect("bk");
+            db = new DBConnect("bk" + deviceID);
             db.conn.Open();
             insCmd = db.conn.CreateCommand();
         }

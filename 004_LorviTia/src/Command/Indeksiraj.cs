@@ -992,10 +992,10 @@ namespace LorviTia.Command
 
                 try
                 {
-                    // This uses the same table.index text as the Compact version. Any failure is
+                    // SQLite names the index alone, not table.index. Any failure is
                     // silently ignored, so the log does not show whether the index was actually
                     // dropped.
-                    sql = "DROP INDEX roba.ro_sifra";
+                    sql = "DROP INDEX ro_sifra";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1006,7 +1006,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX roba.ro_naziv";
+                    sql = "DROP INDEX ro_naziv";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1018,7 +1018,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX bar_kod.bc_barkod";
+                    sql = "DROP INDEX bc_barkod";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1031,7 +1031,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX komit.km_sifra";
+                    sql = "DROP INDEX km_sifra";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1042,7 +1042,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX komit.km_naziv";
+                    sql = "DROP INDEX km_naziv";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1053,7 +1053,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX komit.km_pib";
+                    sql = "DROP INDEX km_pib";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1066,7 +1066,7 @@ namespace LorviTia.Command
                 // lozinke
                 try
                 {
-                    sql = "DROP INDEX lozinke.lice";
+                    sql = "DROP INDEX lice";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1077,7 +1077,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX lozinke.username";
+                    sql = "DROP INDEX username";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1089,7 +1089,7 @@ namespace LorviTia.Command
                 // mpobjekt
                 try
                 {
-                    sql = "DROP INDEX mpobjekt.mp_sifkom";
+                    sql = "DROP INDEX mp_sifkom";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1101,7 +1101,7 @@ namespace LorviTia.Command
                 // rob_dok
                 try
                 {
-                    sql = "DROP INDEX rob_dok.rd";
+                    sql = "DROP INDEX rd";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1113,7 +1113,7 @@ namespace LorviTia.Command
                 // vbr_prom
                 try
                 {
-                    sql = "DROP INDEX vbr_prom.vp";
+                    sql = "DROP INDEX vp";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1125,7 +1125,7 @@ namespace LorviTia.Command
                 // sarad
                 try
                 {
-                    sql = "DROP INDEX sarad.sr_sifra";
+                    sql = "DROP INDEX sr_sifra";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1137,7 +1137,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX sif_proi.sp_sifra";
+                    sql = "DROP INDEX sp_sifra";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
@@ -1148,7 +1148,7 @@ namespace LorviTia.Command
 
                 try
                 {
-                    sql = "DROP INDEX sif_fil.sf_sifra";
+                    sql = "DROP INDEX sf_sifra";
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
