@@ -174,13 +174,13 @@ namespace LocalConfigurator
 						{
 							// Missing or unreadable images fall back to the "other" file; if that
 							// also fails the whole build stops with an exception.
-							image = System.Drawing.Image.FromFile(Application.StartupPath + "\\IMAGES\\" +  DLXML.GetNodeAttr(ChildNode,"IMAGE",""));
+							image = System.Drawing.Image.FromFile(Path.Combine(Application.StartupPath, "IMAGES", DLXML.GetNodeAttr(ChildNode,"IMAGE","")));
 						}
 						catch
 						{
 							try
 							{
-								image = System.Drawing.Image.FromFile(Application.StartupPath + "\\IMAGES\\" +  "other");
+								image = System.Drawing.Image.FromFile(Path.Combine(Application.StartupPath, "IMAGES", "other"));
 							}
 							catch
 							{

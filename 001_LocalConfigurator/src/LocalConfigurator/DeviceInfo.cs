@@ -67,7 +67,7 @@ namespace LocalConfigurator
 						byte[] retBuffer = new byte[1024];
 						// The agent returns the path of its info file on the device as UTF-16
 						// text.
-						Rapi.Invoke("\\Windows\\DLConfigManager.1.0.dll", "getInfoRAPI", parameters, out retBuffer);
+						Rapi.Invoke("\\Windows\\DLConfigManager.1.0.dll", "getInfoRAPI", parameters, ref retBuffer);
 	
 						strRemoteFileName = Encoding.Unicode.GetString(retBuffer);
 						// Drops the last UTF-16 character, which removes the trailing terminator
