@@ -1065,6 +1065,7 @@ namespace HostsGui
 			catch (Exception e)
 			{
 				Trace.DumpException(e);
+				m_bDisableChangeEvent = false;
 			}
 		}
 

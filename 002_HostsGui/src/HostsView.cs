@@ -298,10 +298,11 @@ namespace HostsGui {
             if (Tree != null) _ActualNode = Tree;
             if (Node != null) _ActualXmlNode = Node;
             XmlNode node = _ActualXmlNode;
-            // Every child node gets a tree node, whatever its name. Edit and Delete find tree
+            // Every HOST child gets a tree node (COUNT and DEVICE none). Edit and Delete find tree
             // nodes by list position, so they only line up while tree order matches IDX order.
             for (int i = 0; i < node.ChildNodes.Count; i++) {
                 XmlNode child = node.ChildNodes[i];
+                if (child.Name != "HOST") continue;
                 TreeNode new_child = new TreeNode(DLUtilityLibrary.DLXML.GetNodeAttr(child, "HostName", ""), 1, 1);
                 // notify main window to trigger the AddConfigurationEvent handler for each child node
                 _AddConfigurationEvent (new_child, child);
