@@ -71,7 +71,7 @@ IntPtr e, IntPtr f);
         int i = 15;
         System.Data.DataTable dt;
         string tipProjekta = "";
-        private string path = "";
+        private string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         OpenNETCF.ComponentModel.BackgroundWorker bgw;
 
         Command.Filijale nf = new Tortara.Command.Filijale();
@@ -529,7 +529,7 @@ IntPtr e, IntPtr f);
             {
                 
                 case "Sinhronizacija":
-                    Form synFormx = new Sinhronizacija("\00", "Sinhro", "00", "", 1);
+                    Form synFormx = new Sinhronizacija("00", "Sinhro", "00", "", 1);
                     synFormx.ShowDialog();
                     break;
                 case "Reset baze":
@@ -549,7 +549,7 @@ IntPtr e, IntPtr f);
                 case "Nova verzija":
                     try
                     {
-                        string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                        string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
                         System.Diagnostics.Process.Start(path + "\\TalleVia.exe", "");
 

@@ -183,7 +183,7 @@ namespace Tortara.View
             Application.Exit();
         }
 
-        private string path = "";
+        private string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace Tortara.View
                     {
                         // CodeBase is the path of the running assembly; the updater is expected in
                         // the same folder.
-                        var path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                        var path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                         // The app exits right after starting the updater, presumably so its
                         // executable can be replaced while it is not running.
                         Process.Start(path + "\\TalleVia.exe", "");

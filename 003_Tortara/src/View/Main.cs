@@ -27,7 +27,7 @@ namespace Tortara.View
 
         private string deviceScreen = string.Empty;
 
-        private string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
         System.IO.FileInfo fInfo = new FileInfo("tortara.exe");
 
@@ -278,7 +278,7 @@ namespace Tortara.View
             {
                 korisnikVerifikovan = false;
 
-                String path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                String path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 // The updater is started before this process exits, and it is looked up in the
                 // folder of the running assembly.
                 Process.Start(path + "\\TalleVia.exe", "");

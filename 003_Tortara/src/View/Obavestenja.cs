@@ -34,7 +34,7 @@ namespace Tortara.View
         {
             // CodeBase gives the path of the running assembly, so this is the folder the program
             // was started from.
-            string executableLocation = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string executableLocation = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             if (!System.IO.File.Exists(executableLocation))
             {
                 fn.upisiLog("", "");

@@ -46,7 +46,7 @@ namespace Tortara.View
         private TortaraService tortaraService;
         public string operater;
         public string lice;
-        string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
         bool artikalNadjen = false;
         public bool ipakZakljucaj = false;

@@ -56,7 +56,7 @@ namespace Tortara.View
         private Int32 brStavki = 0;
         private DataTable tabelaTrebovano = new DataTable();
         private Code.Funkcije fn = new Funkcije();
-        private string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         private bool artikalNadjen = false;
         public bool ipakZakljucaj = false;
         private decimal tolerancijaKolicine = 1;
@@ -523,6 +523,11 @@ namespace Tortara.View
                         buttonESC.Visible = true;
                         textBoxKolicina.SelectAll();
                         textBoxKolicina.Focus();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Artikal ne postoji na dokumentu !", "Upozorenje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                        resetView();
                     }
                 }
             }

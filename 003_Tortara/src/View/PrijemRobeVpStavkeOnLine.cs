@@ -48,7 +48,7 @@ namespace Tortara.View
         DataTable tabelaTrebovano = new DataTable();
         DataTable podaci;
         Funkcije fn = new Funkcije();
-        String path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        String path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         string dokumentHeader;
         string brojDokumenta;
         int iBrojStavkiDokumenta = 0;

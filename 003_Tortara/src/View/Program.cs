@@ -58,7 +58,7 @@ namespace Tortara.View
                 
                 if (app.IsFirstInstance)
                 {
-                    string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                    string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                     // Removes executables left from an update swap so they don't pile up in the
                     // app folder.
                     if (File.Exists(path + "\\TortaraOLD.exe"))

@@ -85,7 +85,7 @@ namespace Tortara.View
         private string lice;
         private string operater;
 
-        string path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        string path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
         private Thread t;
         private TabControl tabControl1;
@@ -1949,7 +1949,7 @@ namespace Tortara.View
         private void buttonPreuzmi_Click(object sender, EventArgs e)
         {
             this.labelStatusPreuzimanja.Text = "Status: Priprema podataka. Molimo sačekajte.";
-            string path2 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string path2 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             this.buttonPreuzmi.Enabled = false;
             this.vrsta = this.comboBoxVrsta.SelectedItem.ToString();
             this.odSifre = this.textBoxOdSifre.Text;
