@@ -20,7 +20,7 @@ namespace TortaraServer
     public class Server
     {
         public const string Putanja = "/Tortara/TortaraService";
-        static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string Folder = Path.GetDirectoryName(typeof(Server).Assembly.Location);
 
         readonly HttpListener listener = new HttpListener();
         readonly Operacije operacije;

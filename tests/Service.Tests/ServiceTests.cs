@@ -24,7 +24,7 @@ namespace Service.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             Dir = Path.Combine(Path.GetTempPath(), "service-tests-" + Guid.NewGuid().ToString("N"));
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
+            string repo = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
             while (!Directory.Exists(Path.Combine(repo, "stubs"))) repo = Path.GetDirectoryName(repo.TrimEnd('/', '\\'));
             Server = new Server(port, Path.Combine(Dir, "erp"), Path.Combine(Dir, "www"), Path.Combine(repo, "out", "LorviTia", "LorviTia.exe"));
             Server.Start();

@@ -20,7 +20,7 @@ public class UpdateFormTests : IDisposable {
         port = ((IPEndPoint)free.LocalEndpoint).Port;
         free.Stop();
         Directory.CreateDirectory(Path.Combine(dir, "Command"));
-        string bin = AppDomain.CurrentDomain.BaseDirectory;
+        string bin = Path.GetDirectoryName(typeof(UpdateFormTests).Assembly.Location);
         foreach (string f in new[] { "TalleVia.exe", "TortaraReference.dll", "OpenNETCF.dll" })
             File.Copy(Path.Combine(bin, f), Path.Combine(dir, f));
         File.WriteAllText(Path.Combine(dir, "TalleVia.exe.config"),
