@@ -124,7 +124,7 @@ namespace TalleVia {
                             File.Move(sCurrentDir + "\\TortaraNEW.exe", sCurrentDir + "\\Tortara.exe");
 
                             MessageBox.Show("Nadogradnja zavrsena");
-                            Process.Start(sCurrentDir + "\\Tortara.exe", "");
+                            Process.Start(Path.Combine(sCurrentDir, "Tortara.exe"), "");
 
                             Application.Exit();
 
@@ -141,7 +141,7 @@ namespace TalleVia {
 
                     MessageBox.Show("Baza preuzeta");
                     
-                    Process.Start(sCurrentDir + "\\Tortara.exe", "");
+                    Process.Start(Path.Combine(sCurrentDir, "Tortara.exe"), "");
 
                     Application.Exit();
                 }
@@ -226,13 +226,13 @@ namespace TalleVia {
 
                     Cursor.Current = Cursors.WaitCursor;
                     MessageBox.Show("Baza podataka preuzeta. Kliknite OK i sačekajte da se program pokrene");
-                    Process.Start(sCurrentDir + "\\Tortara.exe", "");
+                    Process.Start(Path.Combine(sCurrentDir, "Tortara.exe"), "");
 
                     Application.Exit();
 
                 } catch (Exception exc) {
                     MessageBox.Show("Greška: " + exc.ToString());
-                    Process.Start(sCurrentDir + "\\Tortara.exe", "");
+                    Process.Start(Path.Combine(sCurrentDir, "Tortara.exe"), "");
                     Application.Exit();
                 }
 

@@ -551,7 +551,7 @@ IntPtr e, IntPtr f);
                     {
                         string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
-                        System.Diagnostics.Process.Start(path + "\\TalleVia.exe", "");
+                        System.Diagnostics.Process.Start(System.IO.Path.Combine(path, "TalleVia.exe"), "");
 
                         // The updater is started before the app exits, so the running executable
                         // is not in use while it is replaced.

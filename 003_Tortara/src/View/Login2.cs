@@ -286,7 +286,7 @@ namespace Tortara.View
                         var path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                         // The app exits right after starting the updater, presumably so its
                         // executable can be replaced while it is not running.
-                        Process.Start(path + "\\TalleVia.exe", "");
+                        Process.Start(Path.Combine(path, "TalleVia.exe"), "");
                         Application.Exit();
                     }
                     catch (Exception ex)

@@ -487,8 +487,7 @@ namespace Tortara.View
 
         /// <summary>
         /// This reads and clears the same Popisi list as posaljiPopis, but sends it through
-        /// setTrebovanjeKupcaIzlog. It reuses the Popis label updater, so only its "Popis ..."
-        /// texts get colour.
+        /// setTrebovanjeKupcaIzlog. It reuses the Popis label updater, which colours its texts too.
         /// </summary>
         private void posaljiTrebovanjeKupca()
         {
@@ -563,7 +562,7 @@ namespace Tortara.View
                             {
                                 MessageBox.Show("Upis podataka u centralnu bazu nije uspeo:\n" + pom, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                                 this.fn.upisiLog("Slanje naloga na centralni server neuspelo", pom);
-                                this.porukaSlanje = "NalogGP NIJE poslat";
+                                this.porukaSlanje = "Trebovanje kupca NIJE poslato";
                             }
                         }
                         catch (Exception exc)
@@ -597,9 +596,9 @@ namespace Tortara.View
 
         private void updateLabelStatusSlanjaPopis(object sender, EventArgs e)
         {
-            if (this.porukaSlanje.Equals("Popis poslat"))
+            if (this.porukaSlanje.Equals("Popis poslat") || this.porukaSlanje.Equals("Trebovanje kupca poslato"))
                 this.labelStatusSlanja.ForeColor = Color.Green;
-            else if (this.porukaSlanje.Equals("Popis NIJE poslat") || this.porukaSlanje.Equals("Neuspelo povezivanje na server !"))
+            else if (this.porukaSlanje.Equals("Popis NIJE poslat") || this.porukaSlanje.Equals("Trebovanje kupca NIJE poslato") || this.porukaSlanje.Equals("Neuspelo povezivanje na server !"))
                 this.labelStatusSlanja.ForeColor = Color.Red;
             else
                 this.labelStatusSlanja.ForeColor = Color.Black;
@@ -953,7 +952,7 @@ namespace Tortara.View
         private void posaljiTerenskoTrebovanje()
         {
             this.tortaraService.Url = fn.getWSDL();
-            this.fn.posaljiLog();
+            try { this.fn.posaljiLog(); } catch (Exception exc) { this.fn.upisiLog("Neuspelo slanje LOG fajla: ", exc.ToString()); }
             ArrayList tr = new ArrayList();
             ArrayList str = new ArrayList();
             ArrayList brStr = new ArrayList();
@@ -1458,7 +1457,7 @@ namespace Tortara.View
         private void posaljiMPTrebovanje()
         {
             this.tortaraService.Url = fn.getWSDL();
-            this.fn.posaljiLog();
+            try { this.fn.posaljiLog(); } catch (Exception exc) { this.fn.upisiLog("Neuspelo slanje LOG fajla: ", exc.ToString()); }
             ArrayList tr = new ArrayList();
             ArrayList str = new ArrayList();
             ArrayList brStr = new ArrayList();
@@ -1973,10 +1972,10 @@ namespace Tortara.View
                     else
                         url = fn.getKeyValue("IP") + ":8080";
                     Cursor.Current = Cursors.Default;
-                    System.Diagnostics.Process.Start(path2 + "\\TalleVia.exe", url + " " + fn.getDeviceID());
+                    System.Diagnostics.Process.Start(Path.Combine(path2, "TalleVia.exe"), url + " " + fn.getDeviceID());
                     // The application exits right after starting the updater, so the lines after
                     // the try block run only when an exception occurs.
-                    Application.Exit();
+                    Application.Exit(); Environment.Exit(0); // on Mono, Application.Exit from a dialog ends only the dialog
                 }
                 catch (Exception exc)
                 {
@@ -1992,6 +1991,7 @@ namespace Tortara.View
                 {
                     string url = "";
                     this.fn.upisiLog("WSDL: ", this.fn.getWSDL());
+                    this.tortaraService.Url = this.fn.getWSDL();
                     Cursor.Current = Cursors.WaitCursor;
                     Cursor.Show();
                     string ind = this.tortaraService.pripremaPodataka(fn.getDeviceID(), "Trebovanje Kupca", " ", " ", "D");
@@ -2003,8 +2003,8 @@ namespace Tortara.View
                         else
                             url = fn.getKeyValue("IP") + ":8080";
                         Cursor.Current = Cursors.Default;
-                        System.Diagnostics.Process.Start(path2 + "\\TalleVia.exe", url + " " + fn.getDeviceID());
-                        Application.Exit();
+                        System.Diagnostics.Process.Start(Path.Combine(path2, "TalleVia.exe"), url + " " + fn.getDeviceID());
+                        Application.Exit(); Environment.Exit(0); // on Mono, Application.Exit from a dialog ends only the dialog
                     }
                     else
                     {
@@ -2275,7 +2275,8 @@ namespace Tortara.View
                                                 {
                                                     Cursor.Current = Cursors.WaitCursor;
                                                     Cursor.Show();
-                                                    fn.posaljiLog();
+                                                    try { fn.posaljiLog(); }
+                                                    catch (Exception exc) { Cursor.Current = Cursors.Default; MessageBox.Show("LOG fajl nije poslat:\n" + exc.Message); return; }
                                                     Cursor.Current = Cursors.Default;
                                                     MessageBox.Show("LOG fajl poslat");
                                                     // After the log is sent, the whole form closes
