@@ -148,6 +148,18 @@ namespace MeldaLix.View
 
 		#region Brisanje stavke iz predatih
       
+		/// <summary>
+		/// Mono's DataGrid keeps Enter for itself, so its KeyPress never sees it; Enter on the
+		/// grid is handed to dataGrid1_KeyPress here, as the device's grid does.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
+		{
+			if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
+				return base.ProcessCmdKey(ref msg, keyData);
+			dataGrid1_KeyPress(dataGrid1, new System.Windows.Forms.KeyPressEventArgs((char)13));
+			return true;
+		}
+
 		private void dataGrid1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if(e.KeyChar == 13)//Brisanje pritiskom na Enter
