@@ -182,6 +182,13 @@ namespace TortaraServer
                 : Erp.Lista("SELECT ro_sifra, ro_naziv, mp_jm, mp_kol, mp_cena FROM roba, mp_st WHERE mp_sifart = ro_sifra AND mp_sifobj = @p1 AND ro_naziv LIKE '%' || @p0 || '%' ORDER BY ro_naziv", pretraga ?? "", obj);
         }
 
+        /// <summary>[code, name, JM, wholesale price] of an article by code or barcode; ["0"] when it does not exist.</summary>
+        public ArrayList getArtikliIzlog(string deviceid, string sifraBarkod)
+        {
+            ArrayList l = Erp.Lista("SELECT ro_sifra, ro_naziv, ro_jm, printf('%.2f', ifnull(ro_magcena, 0)) FROM roba WHERE ro_sifra = @p0", Artikal(sifraBarkod));
+            return l.Count > 0 ? l : new ArrayList { "0" };
+        }
+
         /// <summary>True when the code or barcode is a raw material (ro_tip 'S').</summary>
         public bool getSifraSirovine(string obj, string sifra)
         {
@@ -272,10 +279,15 @@ namespace TortaraServer
         static readonly string[] VpKolone = { "vp_magacin", "vp_datum", "vp_sifdok", "vp_brojdok", "vp_sifra", "vp_kol", "vp_magcena", "vp_siftar",
             "vp_proctar", "vp_procena", "vp_vreme", "vp_dan", "vp_osp", "vp_sifposl", "vp_lice", "vp_rabat", "vp_pon" };
 
-        /// <summary>A line of a sent list; an xsd:dateTime value is kept as its date (yyyy-MM-dd), as the ERP keeps dates.</summary>
+        /// <summary>
+        /// A line of a sent list; an xsd:dateTime value, or a device date MM/dd/yyyy, is kept as its date (yyyy-MM-dd), as
+        /// the ERP keeps dates.
+        /// </summary>
         static string[] Red(string[] lista, int od, int n)
         {
-            return lista.Skip(od).Take(n).Select(x => x.Length >= 19 && x[4] == '-' && x[10] == 'T' ? x.Substring(0, 10) : x).ToArray();
+            DateTime d;
+            return lista.Skip(od).Take(n).Select(x => x.Length >= 19 && x[4] == '-' && x[10] == 'T' ? x.Substring(0, 10)
+                : DateTime.TryParseExact(x, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d.ToString("yyyy-MM-dd") : x).ToArray();
         }
 
         static string Insert(string tabela, string[] kolone)
@@ -361,7 +373,15 @@ namespace TortaraServer
         }
 
         public ArrayList getDokStavkeKontrolaIzlaza(string brojDok, string objekat, string magacini) { return Stavke(brojDok, magacini, false); }
-        public ArrayList getDokStavkeKontrolaPrijemaMp(string brojDok, string objekat) { return Stavke(brojDok, "", false); }
+        /// <summary>As Stavke, each barcode written "barcode^quantity" (what one scan of it counts), as the store receipt reads it.</summary>
+        public ArrayList getDokStavkeKontrolaPrijemaMp(string brojDok, string objekat)
+        {
+            ArrayList l = Stavke(brojDok, "", false);
+            for (int i = 1; i < l.Count; i += 7)
+                l[i] = string.Join(" ", ((string)l[i]).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(b => b + "^" + Erp.Vrednost("SELECT printf('%g', ifnull(bc_kol, 1)) FROM bar_kod WHERE bc_barkod = @p0", b)));
+            return l;
+        }
         public ArrayList getDokStavkeKontrolaPrijemaVp(string brojDok, string objekat, string magacini) { return Stavke(brojDok, magacini, true); }
 
         int Primljeno(string brojDok, string sifra, double? kol)
@@ -384,6 +404,12 @@ namespace TortaraServer
             return Primljeno(brojDok, sifra, kol) > 0 ? "TRUE" : "FALSE: stavka " + sifra + " nije na dokumentu";
         }
 
+        /// <summary>Issued quantity of a line ("" clears it), kept as the line's counted quantity; "TRUE", or "FALSE..." when the line does not exist.</summary>
+        public string setIzdataKolKontrolaIzlaza(string brojDok, string sifra, string kolicina)
+        {
+            return setIzdataKolKontrolaPrijemaVp(brojDok, sifra, kolicina);
+        }
+
         /// <summary>Closes a document: it leaves the lists of open documents. "1" when it existed.</summary>
         public string setZatvoriDokomentKontrola(string brojDok)
         {
@@ -399,6 +425,12 @@ namespace TortaraServer
             if (Erp.Vrednost("SELECT ro_sifra FROM roba WHERE ro_sifra = @p0", sifra) == null) return "Artikal " + sifra + " ne postoji";
             Erp.Izvrsi("INSERT INTO bar_kod VALUES (@p0, @p1, @p2)", barkod, sifra, string.IsNullOrEmpty(kolicina) ? 1 : Broj2(kolicina));
             return "";
+        }
+
+        /// <summary>Adds a barcode (quantity 1) to an article; "" on success, else the reason.</summary>
+        public string pridruziBarkod(string deviceid, string sifra, string barkod)
+        {
+            return pridruziBarkodKol(deviceid, sifra, barkod, "");
         }
 
         #endregion

@@ -482,14 +482,13 @@ namespace Tortara.View
             this.podaci.Rows[idReda].Delete();
             dataGrid1.Refresh();
             // If rows remain after this index, the same index is selected again. If the count has
-            // dropped to this index or below, the row before it is selected. When the count equals
-            // idReda + 1, red is reset only for an empty table.
-            if (this.podaci.Rows.Count > idReda + 1)
+            // dropped to this index, the row before it is selected. An empty table resets red.
+            if (this.podaci.Rows.Count > idReda)
             {
                 dataGrid1.Select(idReda);
                 selektovanRed(idReda);
             }
-            else if (this.podaci.Rows.Count < idReda + 1)
+            else if (this.podaci.Rows.Count < idReda + 1 && this.podaci.Rows.Count > 0)
             {
                 dataGrid1.Select(idReda - 1);
                 selektovanRed(idReda - 1);

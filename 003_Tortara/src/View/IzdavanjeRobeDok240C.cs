@@ -329,9 +329,8 @@ namespace Tortara.View
             this.podaci.Rows[idReda].Delete();
             this.dataGrid1.Refresh();
             // If rows remain past the deleted index, the same index is selected again, which is
-            // now the next document. If fewer remain, the previous row is selected. When exactly
-            // idReda + 1 rows remain, no branch runs and the selection is left as it was.
-            if (this.podaci.Rows.Count > idReda + 1)
+            // now the next document. If fewer remain, the previous row is selected.
+            if (this.podaci.Rows.Count > idReda)
             {
                 this.dataGrid1.Select(idReda);
                 this.selektovanRed(idReda);

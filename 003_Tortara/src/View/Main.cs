@@ -224,7 +224,7 @@ namespace Tortara.View
             if (korisnikVerifikovan == true)
             {
                 korisnikVerifikovan = false;
-                Application.Exit();
+                Application.Exit(); Environment.Exit(0); // on Mono, Application.Exit from a dialog ends only the dialog
             }
         }       
 
@@ -281,8 +281,8 @@ namespace Tortara.View
                 String path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 // The updater is started before this process exits, and it is looked up in the
                 // folder of the running assembly.
-                Process.Start(path + "\\TalleVia.exe", "");
-                Application.Exit();
+                Process.Start(System.IO.Path.Combine(path, "TalleVia.exe"), "");
+                Application.Exit(); Environment.Exit(0); // on Mono, Application.Exit from a dialog ends only the dialog
             }
         }            
 
@@ -819,7 +819,7 @@ namespace Tortara.View
             if(korisnikVerifikovan == true)
             {
                 korisnikVerifikovan = false;
-                Application.Exit();
+                Application.Exit(); Environment.Exit(0); // on Mono, Application.Exit from a dialog ends only the dialog
             }
         }
 

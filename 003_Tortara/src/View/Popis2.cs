@@ -187,6 +187,18 @@ namespace Tortara.View
 
         }
 
+        /// <summary>
+        /// Mono's DataGrid keeps Enter for itself, so its KeyPress never sees it; Enter on the
+        /// grid is handed to dataGrid1_KeyPress here, as the device's grid does.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
+                return base.ProcessCmdKey(ref msg, keyData);
+            dataGrid1_KeyPress(dataGrid1, new KeyPressEventArgs((char)13));
+            return true;
+        }
+
         private void dataGrid1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)

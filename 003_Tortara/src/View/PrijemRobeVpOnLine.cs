@@ -293,7 +293,7 @@ namespace Tortara.View
             podaci.Rows[idReda].Delete();
             dataGrid1.Refresh();
 
-            if (podaci.Rows.Count > idReda + 1)
+            if (podaci.Rows.Count > idReda)
             {
                 dataGrid1.Select(idReda);
                 selektovanRed(idReda);

@@ -1315,7 +1315,7 @@ namespace Tortara.View
         private void buttonOsveziZalihu_Click(object sender, EventArgs e)
         {
             tortaraService.Url = fn.getWSDL();
-            Object[] scc = tortaraService.getArtData("VP", "", textBoxBarkod.Text.Trim(), "", fn.getDeviceID());
+            Object[] scc = tortaraService.getArtData("", "VP", "", textBoxBarkod.Text.Trim(), fn.getDeviceID());
             ArrayList lista2 = new ArrayList(scc);
             if (lista2.Count > 0)
             {
@@ -1384,7 +1384,7 @@ namespace Tortara.View
 
         /// <summary>
         /// Opens the public registry search for the PIB. A PIB longer than nine characters has its
-        /// first five characters dropped.
+        /// first four characters dropped, as getTrebovanje keeps it.
         /// </summary>
         private void buttonWebSite_Click(object sender, EventArgs e)
         {
@@ -1393,7 +1393,7 @@ namespace Tortara.View
                 String PIB = string.Empty;
                 if (pibK.Trim().Length > 9)
                 {
-                    PIB = pibK.Substring(5);
+                    PIB = pibK.Substring(4);
                 }
                 else if (pibK.Trim().Length == 9)
                 {
