@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlServerCe;
+using System.Globalization;
 
 namespace Tortara.Command
 {
@@ -105,7 +106,13 @@ namespace Tortara.Command
             otvori();
             sql = "SELECT ro_sifra, ro_naziv, ro_jm, ro_pak, ro_tp, ro_kol, ro_cena, ro_prodrab, ro_tip, ro_dinamik FROM roba WHERE " + poBarkodu;
             cmd.Parameters.AddWithValue("@barkod", barkod ?? "");
-            return tabela();
+            DataTable dt = tabela();
+            // KP, TP and stock with three decimals, as the ERP gives quantities ("35.000"); the form cuts them for KOM.
+            foreach (DataRow r in dt.Rows)
+                for (int i = 3; i <= 5; i++)
+                    if (decimal.TryParse(r[i].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out decimal d))
+                        r[i] = d.ToString("0.000", CultureInfo.InvariantCulture);
+            return dt;
         }
 
         /// <summary>

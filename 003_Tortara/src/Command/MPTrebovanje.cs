@@ -183,6 +183,30 @@ namespace Tortara.Command
         }
 
         /// <summary>
+        /// Sets the quantity of the lines with this code on the requisition being entered; the
+        /// number of lines changed as text, or the exception text.
+        /// </summary>
+        public string izmeniTrebovanje(string sifra, string kol)
+        {
+            otvori();
+            try
+            {
+                cmd.CommandText = "UPDATE vbr_prom SET vp_kol = @kol WHERE " + zapocete + " AND vp_sifra = @sifra";
+                cmd.Parameters.AddWithValue("@kol", kol ?? "");
+                cmd.Parameters.AddWithValue("@sifra", sifra ?? "");
+                return cmd.ExecuteNonQuery().ToString();
+            }
+            catch (Exception e)
+            {
+                return e.ToString();
+            }
+            finally
+            {
+                db.conn.Close();
+            }
+        }
+
+        /// <summary>
         /// Deletes the line with this code and quantity from the requisition being entered.
         /// </summary>
         public string obrisiStavkuTrebovanja(string sifra, string kol)

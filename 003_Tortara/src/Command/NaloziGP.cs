@@ -34,6 +34,9 @@ namespace Tortara.Command
         {
             otvori();
             DataTable dt = new DataTable();
+            // text columns: the form puts the typed quantity and price (possibly empty) into new rows
+            foreach (string k in new string[] { "ro_sifra", "ro_naziv", "ng_cena", "ng_kol", "ng_marker" })
+                dt.Columns.Add(k, typeof(string));
             try
             {
                 cmd.CommandText = "SELECT ro_sifra, ro_naziv, ng_cena, ng_kol, ng_marker FROM roba, nalog_gp WHERE ng_sifra = ro_sifra";

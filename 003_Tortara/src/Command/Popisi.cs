@@ -37,6 +37,9 @@ namespace Tortara.Command
         {
             otvori();
             DataTable dt = new DataTable();
+            // text columns: the form puts the typed quantity and price (possibly empty) into new rows
+            foreach (string k in new string[] { "ro_sifra", "ro_naziv", "pl_cena", "pl_kol", "pl_marker" })
+                dt.Columns.Add(k, typeof(string));
             try
             {
                 sql = "SELECT ro_sifra, ro_naziv, pl_cena, pl_kol, pl_marker FROM roba, popis WHERE pl_sifra = ro_sifra AND pl_marker <> 'MAG'";

@@ -153,7 +153,7 @@ namespace Tortara.View {
                     this.comboBoxJC.Visible = true;
                 } catch (Exception er) {
                     MessageBox.Show(er.ToString(),"Greska");
-                    this.Close();
+                    if (this.Visible) this.Close();
                 }
             } else {
                 resetView();
@@ -673,7 +673,7 @@ namespace Tortara.View {
             if (proba > 0) {
                 this.resetView();
             } else {
-                MessageBox.Show("Koordinata postavljena za sifru: " + labelSifArt2.Text.Trim() + "\n" + xml,
+                MessageBox.Show("Koordinata nije postavljena za sifru: " + labelSifArt2.Text.Trim() + "\n" + xml,
                                              "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }

@@ -174,6 +174,8 @@ namespace Tortara.View
         private void RobaSelektor_Load(object sender, EventArgs e)
         {
             font = new System.Drawing.Font("Tahoma", 7, System.Drawing.FontStyle.Regular);
+            // the search box takes the focus the constructor's Focus() asks for, before the form is shown
+            ActiveControl = textBoxNaziv;
         }
 
         /// <summary>

@@ -284,12 +284,12 @@ namespace Tortara.View
         {
             podaci.Rows[idReda].Delete();
             dataGrid1.Refresh();
-            if (podaci.Rows.Count > idReda + 1)
+            if (podaci.Rows.Count > idReda)
             {
                 dataGrid1.Select(idReda);
                 selektovanRed(idReda);
             }
-            else if (podaci.Rows.Count < idReda + 1)
+            else if (podaci.Rows.Count < idReda + 1 && podaci.Rows.Count > 0)
             {
                 dataGrid1.Select(idReda - 1);
                 selektovanRed(idReda - 1);

@@ -639,6 +639,7 @@ namespace Tortara.View
 
                     // This path does not touch kol_mnozi, so the multiplier from the last barcode
                     // scan still applies when the quantity is sent.
+                    kol_mnozi = 1;
                     izlazSifra = tabelaTrebovano.Rows[redUTabeli][0].ToString();
                     izlazNaziv = tabelaTrebovano.Rows[redUTabeli][2].ToString();
                     izlazJM = tabelaTrebovano.Rows[redUTabeli][6].ToString();
@@ -939,6 +940,7 @@ namespace Tortara.View
                     this.dataGrid1.UnSelect(redUTabeli);
 
                     redUTabeli = i;
+                    kol_mnozi = 1;
                     izlazSifra = tabelaTrebovano.Rows[redUTabeli][0].ToString();
                     izlazNaziv = tabelaTrebovano.Rows[redUTabeli][2].ToString();
                     izlazJM = tabelaTrebovano.Rows[redUTabeli][6].ToString();

@@ -94,9 +94,9 @@ namespace Tortara.View
           row["Naziv"] = (object) this.pomocnaLista[index + 1].ToString();
           row["Kol"] = (object) this.pomocnaLista[index + 2].ToString();
           row["Cena"] = (object) this.pomocnaLista[index + 3].ToString();
-          row["TP"] = (object) this.pomocnaLista[index + 4].ToString();
+          row["TP"] = (object) this.pomocnaLista[index + 6].ToString();
           this.formTrebovanje.tableUGridu.Rows.Add(row);
-          this.mp.dodajTrebovanjeStavku(this.pomocnaLista[index + 5].ToString(), this.pomocnaLista[index].ToString(), this.pomocnaLista[index + 2].ToString(), this.pomocnaLista[index + 3].ToString(), this.pomocnaLista[index + 4].ToString(), this.filijala_, this.lice_);
+          this.mp.dodajTrebovanjeStavku(this.pomocnaLista[index + 5].ToString(), this.pomocnaLista[index].ToString(), this.pomocnaLista[index + 2].ToString(), this.pomocnaLista[index + 3].ToString(), this.pomocnaLista[index + 6].ToString(), this.filijala_, this.lice_);
         }
       }
     }
@@ -118,7 +118,7 @@ namespace Tortara.View
           // izmeniTrebovanje.
           string str = (int.Parse(this.formTrebovanje.tableUGridu.Rows[index][2].ToString()) + int.Parse(kol)).ToString();
           this.formTrebovanje.tableUGridu.Rows[index]["Kol"] = (object) str;
-          string s = new Tortara.Command.TerenskoTrebovanje().izmeniTrebovanje(sifra, str);
+          string s = this.mp.izmeniTrebovanje(sifra, str);
           try
           {
             // A reply from izmeniTrebovanje that is not an integer is shown as a failed update.

@@ -339,6 +339,7 @@ namespace Tortara.View
                         dr[4]   = uniqMark;
 
                         naziv = "";
+                        jm = "";
                         nazivArtLabel.Text = "Nepostojeci artikal, oznacite za otvaranje";
                         barkodTextBox.Enabled = false;
                         kolicinaTextBox.Enabled = true;

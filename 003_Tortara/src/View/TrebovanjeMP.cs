@@ -592,6 +592,7 @@ namespace Tortara.View
                 this.labelDob.Text = tableDob[0].ToString();
                 this.labelNazivDob.Text = tableDob[1].ToString() + " * " + tableDob[2].ToString();
                 nazD = tableDob[1].ToString();
+                sifD = tableDob[0].ToString();
             }
             catch (Exception ex)
             {
