@@ -23,7 +23,7 @@ namespace LorviTia.Tests
 
         public Radno()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
+            string repo = Path.GetDirectoryName(typeof(Radno).Assembly.Location);
             while (!Directory.Exists(Path.Combine(repo, "004_LorviTia"))) repo = Path.GetDirectoryName(repo);
             string program = Path.Combine(repo, "004_LorviTia");
             Directory.CreateDirectory(Path.Combine(Folder, "Settings"));
