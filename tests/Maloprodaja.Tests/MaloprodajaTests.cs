@@ -90,16 +90,22 @@ namespace Maloprodaja.Tests
                 Kucaj(k, "textBoxKolicina", "5", "textBoxKolicina_KeyDown");
                 Kucaj(k, "textBoxBarkod", "000102", "textBoxBarkod_KeyPress");
                 Pozovi(k, "buttonMarkica_Click", null, EventArgs.Empty);
+
+                using (KontrolaPorucivanjePoNazivu p = new KontrolaPorucivanjePoNazivu(Ekran, "01"))
+                {
+                    p.frmKontrola = k;
+                    p.Show();
+                    Assert.Equal(new[] { "Morate uneti bar 3 slova!" }, Radi(() => Kucaj(p, "textBoxNaziv", "Ml", "textBoxNaziv_KeyPress")));
+                    Kucaj(p, "textBoxNaziv", "Mle", "textBoxNaziv_KeyPress");
+                    Assert.Equal("000101", ((DataTable)((DataGrid)Polje(p, "dataGrid1")).DataSource).Rows.Cast<DataRow>().Single()[0]);
+                    // a double-click on the found row (its row header under Mono) sends its code back to the ordering screen
+                    ((DataGrid)Polje(p, "dataGrid1")).CurrentCell = new DataGridCell(0, 0);
+                    Pozovi(p, "dataGrid1_DoubleClick", null, EventArgs.Empty);
+                    Assert.Equal("000101", Tekst(k, "textBoxBarkod"));
+                }
             }
             Assert.Equal(new[] { "setPredprInternoMagacin 000101|5", "setMarkica MP|01|000102" }, Erp.Redovi("SELECT ps_vrsta || ' ' || ps_vrednost FROM pda_slanje ORDER BY ps_vreme, ps_vrsta DESC").Select(r => r[0]));
 
-            using (KontrolaPorucivanjePoNazivu p = new KontrolaPorucivanjePoNazivu(Ekran, "01"))
-            {
-                p.Show();
-                Assert.Equal(new[] { "Morate uneti bar 3 slova!" }, Radi(() => Kucaj(p, "textBoxNaziv", "Ml", "textBoxNaziv_KeyPress")));
-                Kucaj(p, "textBoxNaziv", "Mle", "textBoxNaziv_KeyPress");
-                Assert.Equal("000101", ((DataTable)((DataGrid)Polje(p, "dataGrid1")).DataSource).Rows.Cast<DataRow>().Single()[0]);
-            }
         }
 
         [Fact]
@@ -166,7 +172,7 @@ namespace Maloprodaja.Tests
                     Kucaj(k, "textBoxKup", "Ml", "buttonPronadji_Click");
                     Kucaj(k, "textBoxKup", "Mle", "buttonPronadji_Click");
                     ((DataGrid)Polje(k, "dataGrid1")).CurrentCell = new DataGridCell(0, 0);
-                    Pozovi(k, "kupacIzbor");
+                    Enter((DataGrid)Polje(k, "dataGrid1"));
                 }));
                 Assert.Equal("Morate uneti bar 3 slova ili mesto kupca !", poruke[0]);
                 Assert.Equal("00002", Tekst(t, "labelDob"));

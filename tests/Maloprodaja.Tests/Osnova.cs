@@ -115,6 +115,14 @@ namespace Maloprodaja.Tests
             else Pozovi(forma, rukovalac, null, new KeyPressEventArgs('\r'));
         }
 
+        /// <summary>Enter on the control with the focus, through the key processing of the control and its form.</summary>
+        protected static void Enter(Control c)
+        {
+            c.Focus();
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            c.PreProcessMessage(ref m);
+        }
+
         protected static KeyValuePair<Type, Action<Form>> Korak<T>(Action<T> korak) where T : Form
         {
             return new KeyValuePair<Type, Action<Form>>(typeof(T), f => korak((T)f));

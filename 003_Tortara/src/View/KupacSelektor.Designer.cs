@@ -279,6 +279,15 @@ namespace Tortara.View
         }
 
 
+        // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
+        {
+            if (keyData != System.Windows.Forms.Keys.Enter || !dataGrid1.ContainsFocus)
+                return base.ProcessCmdKey(ref msg, keyData);
+            dataGrid1_KeyPress(dataGrid1, new System.Windows.Forms.KeyPressEventArgs('\r'));
+            return true;
+        }
+
         private void dataGrid1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
