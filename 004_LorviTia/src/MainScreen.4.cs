@@ -375,6 +375,7 @@ namespace LorviTia
                             metodeZaSinhroPC.Add("preuzmiBarkodove");//barkodovi
                             saradnik = "Dobavljaci";
                             metodeZaSinhroPC.Add("preuzmiKomitente");// dobavljaci
+                            metodeZaSinhroPC.Add("preuzmiSifMPOB");
                         }
 
                         // Stock is fetched last, after articles and partners.

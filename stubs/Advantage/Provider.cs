@@ -5,9 +5,11 @@
 // User ID, Password and ServerType are accepted and not checked. Read only, as LorviTia uses it.
 // The SQL dialect is taken as the code writes it: '+' joins character fields, :name parameters,
 // and a literal of blanks equals an empty field (fixed-width fields compare without their padding).
+// Values are typed by the column's declared type: numeric(p,s) comes back as Decimal with s places.
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -68,6 +70,26 @@ namespace Advantage.Data.Provider
             if (veza == null) return;
             veza.Close();
             veza = null;
+            kolone = null;
+        }
+
+        private Dictionary<string, string> kolone;
+
+        /// <summary>The declared type of a column by its name, over the tables of every file ("" when none).</summary>
+        internal string Tip(string kolona)
+        {
+            if (kolone == null)
+            {
+                kolone = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                List<string> seme = new List<string>();
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT name FROM pragma_database_list", veza))
+                using (SQLiteDataReader r = cmd.ExecuteReader()) while (r.Read()) seme.Add(r.GetString(0));
+                foreach (string sema in seme)
+                    using (SQLiteCommand cmd = new SQLiteCommand("SELECT p.name, p.type FROM \"" + sema + "\".sqlite_master m, pragma_table_info(m.name, '" + sema + "') p WHERE m.type = 'table'", veza))
+                    using (SQLiteDataReader r = cmd.ExecuteReader()) while (r.Read()) kolone[r.GetString(0)] = r.GetString(1);
+            }
+            string tip;
+            return kolona != null && kolone.TryGetValue(kolona, out tip) ? tip : "";
         }
     }
 
@@ -120,9 +142,12 @@ namespace Advantage.Data.Provider
                         object[] red = new object[r.FieldCount];
                         for (int i = 0; i < red.Length; i++)
                         {
-                            object v;
-                            try { v = r.GetValue(i); }
-                            catch (FormatException) { v = r.GetString(i); }
+                            // a computed column named as a table's column (CASE ... END AS ro_kol) has that column's type
+                            string tip = string.IsNullOrEmpty(r.GetOriginalName(i)) ? Connection.Tip(r.GetName(i)) : r.GetDataTypeName(i);
+                            object v = Broj(r, i, tip);
+                            if (v == null)
+                                try { v = r.GetValue(i); }
+                                catch (FormatException) { v = r.GetString(i); }
                             // Dates come back as text, the way the ERP files keep them.
                             if (v is DateTime) v = ((DateTime)v).TimeOfDay == TimeSpan.Zero ? ((DateTime)v).ToString("yyyy-MM-dd") : ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss");
                             red[i] = v;
@@ -132,6 +157,21 @@ namespace Advantage.Data.Provider
                 }
                 return new AdsDataReader(redovi);
             }
+        }
+
+        /// <summary>A numeric(p,s) column's number as Decimal with s places (35 -> 35.000), as the ADS provider
+        /// gives it; null for other columns, NULL and text.</summary>
+        private static object Broj(SQLiteDataReader r, int i, string tip)
+        {
+            tip = (tip ?? "").ToLowerInvariant();
+            if (!(tip.StartsWith("numeric") || tip.StartsWith("decimal")) || r.IsDBNull(i)) return null;
+            TypeAffinity a = r.GetFieldAffinity(i);
+            if (a != TypeAffinity.Int64 && a != TypeAffinity.Double) return null;
+            decimal d = a == TypeAffinity.Int64 ? r.GetInt64(i) : (decimal)r.GetDouble(i);
+            int zarez = tip.IndexOf(','), mesta;
+            if (zarez > 0 && int.TryParse(tip.Substring(zarez + 1).TrimEnd(')', ' '), out mesta))
+                d = decimal.Parse(d.ToString("F" + mesta, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+            return d;
         }
 
         /// <summary>The ADS dialect as SQLite reads it: '+' becomes '||', a literal of blanks becomes ''.</summary>

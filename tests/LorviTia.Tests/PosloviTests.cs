@@ -23,12 +23,12 @@ namespace LorviTia.Tests
         }
 
         [Theory]
-        [InlineData("Popis VP", "01", "SELECT COUNT(*) FROM roba", "4")]
-        [InlineData("Popis MP", "01", "SELECT COUNT(*) FROM roba", "3")]
+        [InlineData("Popis VP", "01", "SELECT ro_kol FROM roba WHERE ro_sifra = '000104'", "0.000")]
+        [InlineData("Popis MP", "01", "SELECT ro_kol || '/' || ro_cena FROM roba WHERE ro_sifra = '000101'", "35.000/99.90")]
         [InlineData("Prijem VP", "01", "SELECT rd_brojdok FROM rob_dok WHERE rd_sifdok = '20'", "000002")]
         [InlineData("Prijem MP", "01", "SELECT COUNT(*) FROM vbr_prom WHERE vp_sifdok = '1R'", "2")]
         [InlineData("Terensko trebovanje", "00001", "SELECT vp_dan FROM vbr_prom WHERE vp_sifdok = '0D'", "1")]
-        [InlineData("Trebovanje MP", "01", "SELECT COUNT(*) FROM komit", "1")]
+        [InlineData("Trebovanje MP", "01", "SELECT COUNT(*) FROM sif_mpob", "2")]
         [InlineData("Trebovanje Kupca", "01", "SELECT COUNT(*) FROM bar_kod", "5")]
         public void PdaPosaoBezKorisnikaOstavljaBazuUIzlaznomFolderu(string posao, string objekat, string upit, string ocekivano)
         {
