@@ -8,6 +8,7 @@ namespace Tortara.View
     /// <summary>
     /// Razlike na prijemu MP dokumenta: stavke čija primljena količina ne odgovara poručenoj.
     /// Izbor stavke vraća je u PrijemRobeMpStavkeOnLine, katanac ipak zaključava dokument.
+    /// PrijemRobeVpStavkeStatus je isti ekran za VP dokument (kolona TP više, drugi roditelj).
     /// </summary>
     public class PrijemRobeMpStavkeStatus : System.Windows.Forms.Form
     {
@@ -18,6 +19,9 @@ namespace Tortara.View
         private System.Windows.Forms.PictureBox imageLockDokument;
         private System.Windows.Forms.Form parentForm;
         private System.Data.DataTable podaci;
+        // Column names by position; the VP screen adds TP after Barkod.
+        protected string[] kolone = { "Šifra", "Barkod", "Naziv", "Treb", "Prim", " ", "JM" };
+        private int kolonaNaziv;
 
         protected override void Dispose(bool disposing)
         {
@@ -122,15 +126,11 @@ namespace Tortara.View
 
         private void PrijemRobeMpStavkeStatus_Load(object sender, EventArgs e)
         {
-            // Columns are renamed by position, so the table must have at least seven columns in
-            // this order. This renames the caller's own DataTable object.
-            podaci.Columns[0].ColumnName = "Šifra";
-            podaci.Columns[1].ColumnName = "Barkod";
-            podaci.Columns[2].ColumnName = "Naziv";
-            podaci.Columns[3].ColumnName = "Treb";
-            podaci.Columns[4].ColumnName = "Prim";
-            podaci.Columns[5].ColumnName = " ";
-            podaci.Columns[6].ColumnName = "JM";
+            // Columns are renamed by position, so the table must have at least as many columns as
+            // kolone, in this order. This renames the caller's own DataTable object.
+            for (int i = 0; i < kolone.Length; i++)
+                podaci.Columns[i].ColumnName = kolone[i];
+            kolonaNaziv = podaci.Columns.IndexOf("Naziv");
 
             // Must equal the style's MappingName below, or the table style and its column widths
             // do not apply.
@@ -149,6 +149,8 @@ namespace Tortara.View
 
             this.dataGrid1.TableStyles["Stavke"].GridColumnStyles["Šifra"].Width = 68;
             this.dataGrid1.TableStyles["Stavke"].GridColumnStyles["Barkod"].Width = -1;
+            if (podaci.Columns.Contains("TP"))
+                this.dataGrid1.TableStyles["Stavke"].GridColumnStyles["TP"].Width = 30;
             this.dataGrid1.TableStyles["Stavke"].GridColumnStyles["Naziv"].Width = 180;
             this.dataGrid1.TableStyles["Stavke"].GridColumnStyles["Treb"].Width = 56;
             this.dataGrid1.TableStyles["Stavke"].GridColumnStyles["Prim"].Width = 56;
@@ -158,9 +160,8 @@ namespace Tortara.View
             dataGrid1.Select(0);
             this.dataGrid1.CurrentRowIndex = 0;
 
-            // Column 2 is Naziv. Row 0 is read directly, so the table is expected to hold at least
-            // one row.
-            this.labelNazivDole.Text = dataGrid1[0,2].ToString();
+            // Row 0 is read directly, so the table is expected to hold at least one row.
+            this.labelNazivDole.Text = dataGrid1[0, kolonaNaziv].ToString();
         }
 
         private void dataGrid1_DoubleClick(object sender, EventArgs e)
@@ -179,10 +180,21 @@ namespace Tortara.View
 
 		private void vratiNazad(string sifra)
 		{
-			// parentForm must be a PrijemRobeMpStavkeOnLine, or this cast throws.
-			PrijemRobeMpStavkeOnLine forma1 = (PrijemRobeMpStavkeOnLine)parentForm;
-            forma1.izaberiStavku(sifra);
+			izaberiURoditelju(parentForm, sifra);
             this.Close();
+		}
+
+		/// <summary>Hands the chosen line back to the receipt screen that opened this one.</summary>
+		protected virtual void izaberiURoditelju(Form roditelj, string sifra)
+		{
+			// roditelj must be a PrijemRobeMpStavkeOnLine, or this cast throws.
+			((PrijemRobeMpStavkeOnLine)roditelj).izaberiStavku(sifra);
+		}
+
+		/// <summary>Tells the receipt screen to lock the document all the same.</summary>
+		protected virtual void zakljucajURoditelju(Form roditelj)
+		{
+			((PrijemRobeMpStavkeOnLine)roditelj).ipakZakljucaj = true;
 		}
 
         private void dataGrid1_CurrentCellChanged(object sender, EventArgs e)
@@ -190,15 +202,13 @@ namespace Tortara.View
         	int indeks = this.dataGrid1.CurrentRowIndex;
             // Highlights the whole current row, and the label below follows it.
             this.dataGrid1.Select(indeks);
-            this.labelNazivDole.Text = dataGrid1[indeks, 2].ToString();
+            this.labelNazivDole.Text = dataGrid1[indeks, kolonaNaziv].ToString();
         }
 
         private void imageLockDokument_Click(object sender, EventArgs e)
         {
-            PrijemRobeMpStavkeOnLine forma1 = (PrijemRobeMpStavkeOnLine)parentForm;
-                 
             // The flag is set before Close so the parent can see it once this form has closed.
-            forma1.ipakZakljucaj = true;
+            zakljucajURoditelju(parentForm);
             this.Close();
         }
 
