@@ -21,9 +21,9 @@ INSERT INTO prod_usl VALUES ('00001', '01', 5, '30', 0, 'N');
 INSERT INTO spec_usl VALUES ('000101', '00001', '00002', 3, 0);
 INSERT INTO sarad VALUES ('00001', 'Marko Marković', '002');
 INSERT INTO Komit VALUES
- ('00001', 'Market Zvezda', '100200301', '01', 'Beograd', 'Cara Dušana 5', '011-222-333', '00001', '30', '0', ''),
- ('00002', 'Mlekara Sever', '100200302', '01', 'Subotica', 'Industrijska 2', '024-111-222', '', '0', '45', ''),
- ('00003', 'Prodavnica Lipa', '100200303', '02', 'Novi Sad', 'Lipa 3', '021-333-444', '00001', '15', '0', '');
+ ('00001', 'MARKET ZVEZDA', '100200301', '01', 'Beograd', 'Cara Dušana 5', '011-222-333', '00001', '30', '0', ''),
+ ('00002', 'MLEKARA SEVER', '100200302', '01', 'Subotica', 'Industrijska 2', '024-111-222', '', '0', '45', ''),
+ ('00003', 'PRODAVNICA LIPA', '100200303', '02', 'Novi Sad', 'Lipa 3', '021-333-444', '00001', '15', '0', '');
 INSERT INTO mpobjekt VALUES ('00001', '01', 'Cara Dušana 5', '011-222-333', 'Beograd', '00001'),
  ('00003', '01', 'Lipa 3', '021-333-444', 'Novi Sad', '00001');
 INSERT INTO sif_tip VALUES ('01', 'Mlečni proizvodi'), ('02', 'Pekarski proizvodi');
@@ -33,7 +33,7 @@ INSERT INTO sif_mag VALUES ('01', 'Glavni magacin'), ('02', 'Magacin sirovina');
 INSERT INTO nbs_blokada VALUES ('100200303', date('now', '-200 days'), date('now', '-150 days'), 45000);
 
 INSERT INTO pg.analitik VALUES ('2040', 'K'), ('4350', 'D');
-INSERT INTO pg.Kon_plan VALUES ('2040-00001', 'Market Zvezda'), ('2040-00003', 'Prodavnica Lipa'), ('4350-00002', 'Mlekara Sever');
+INSERT INTO pg.Kon_plan VALUES ('2040-00001', 'MARKET ZVEZDA'), ('2040-00003', 'PRODAVNICA LIPA'), ('4350-00002', 'MLEKARA SEVER');
 INSERT INTO pg.sif_mpob VALUES ('01', 'Market Centar', 'D', 'R', '1', '01'), ('02', 'Market Novi Grad', 'N', 'R', '2', '01');
 -- open documents: 1R store requisition (receipt in store 01), 20/01 supplier delivery, 24 issue to a customer,
 -- 0D field requisition of sales rep 01 (person 002)

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using Tortara.Command;
 using Tortara.TortaraReference;
@@ -29,6 +30,23 @@ namespace Sinhronizacija.Tests
             Pokreni("proveriVezu");
             Assert.Equal("Status veze: Veza sa serverom OK !", Polje<Label>("labelStatusVeze").Text);
             Assert.Contains("Provera veze sa serverom:  OK", s.Erp.Vrednost("SELECT pl_log FROM pda_log WHERE pl_deviceid = @p0 ORDER BY rowid DESC", fn.getDeviceID()));
+        }
+
+        /// <summary>The form opens on the tab and send item its caller names: Kontrola's "send the labels?" on Slanje
+        /// Markica, Main's server-unreachable path on Podešavanje.</summary>
+        [Fact]
+        public void Otvaranje_NaTabuIStavciKojeZadajePozivalac()
+        {
+            Func<Form, string, object> polje = (f, ime) => typeof(Tortara.View.Sinhronizacija).GetField(ime, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            using (Form markice = new Tortara.View.Sinhronizacija("01", "Sinhro", "01", "Slanje Markica", 1))
+            using (Form podesavanje = new Tortara.View.Sinhronizacija("01", "Sinhro", "00", "", 0))
+            {
+                markice.Show();
+                podesavanje.Show();
+                Assert.Equal(1, ((TabControl)polje(markice, "tabControl1")).SelectedIndex);
+                Assert.Equal("Slanje Markica", ((ComboBox)polje(markice, "comboBox1")).SelectedItem);
+                Assert.Equal(0, ((TabControl)polje(podesavanje, "tabControl1")).SelectedIndex);
+            }
         }
 
         [Fact]

@@ -91,6 +91,18 @@ namespace Tortara.Tests
             }
         }
 
+        /// <summary>Login keeps one Funkcije for every sign-in of a run: each name is converted on its own.</summary>
+        [Fact]
+        public void AsciiUtf8_DrugaPrijavaDajeImeJednom()
+        {
+            using (Login login = new Login())
+            {
+                Funkcije fn = (Funkcije)Polje(login, "fn");
+                Assert.Equal("Petar Petrović", fn.asciiUtf8("Petar Petrović"));
+                Assert.Equal("Marko Marković", fn.asciiUtf8("Marko Marković"));
+            }
+        }
+
         [Fact]
         public void KontrolaPristupa_IspravnaLozinkaOdobravaAkciju_PogresnaNe()
         {

@@ -84,6 +84,45 @@ namespace Velikoprodaja.Tests
             Assert.Equal(-1, Polje<int>(lista, "red"));
         }
 
+        /// <summary>A 24 document with lines in warehouses 01 and 02: with only 01 chosen, its line issued is 1 of the
+        /// document's 2, so closing is not offered and the document stays open.</summary>
+        [Fact]
+        public void IzdavanjeRobe_24_SamoJedanMagacin_DokumentSeNeZatvara()
+        {
+            List<string> poruke = null;
+            var koraci = new Dictionary<string, Action<Form>>
+            {
+                ["IzdavanjeRobeDok240C"] = f =>
+                {
+                    Polje<DataGrid>(f, "dataGrid1").CurrentCell = new DataGridCell(0, 1);
+                    Pozovi(f, "dataGrid1_Click", f, EventArgs.Empty);
+                    Pozovi(f, "buttonStavke_Click", f, EventArgs.Empty);
+                    f.Close();
+                },
+                ["IzdavanjePrijemMagaciniOnLine"] = f =>
+                {
+                    f.Controls.OfType<CheckBox>().Single(c => c.Text.StartsWith("01")).Checked = true;
+                    Pozovi(f, "buttonZatvori_Click", f, EventArgs.Empty);
+                },
+                ["IzdavanjeRobeStavke"] = f =>
+                {
+                    Assert.Equal(new[] { "000101" }, Polje<DataTable>(f, "podaci").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    Pozovi(f, "upisiIzdatuKolicinu", "000101", "40", 0);
+                    Assert.Equal("1/2", Polje<Label>(f, "labelStavki").Text);
+                    f.Close();
+                },
+            };
+            using (IzdavanjeRobeIzborDok izbor = new IzdavanjeRobeIzborDok("240320"))
+            {
+                izbor.Show();
+                poruke = Korisnik(() => Pozovi(izbor, "buttonVPProfaktura_Click", izbor, EventArgs.Empty), koraci);
+            }
+
+            Assert.DoesNotContain(poruke, p => p.Contains("zaključite dokument"));
+            Assert.Equal("40", Primljeno("24", "000101"));
+            Assert.Equal("", Nalog("24"));
+        }
+
         [Fact]
         public void PrijemRobeVp_KolicinaSeSaljeIDokumentZatvara_NepoznataSifraIPrevelikaKolicinaNe()
         {

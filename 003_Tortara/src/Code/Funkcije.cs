@@ -29,8 +29,7 @@ namespace Tortara.Code
 
         public string asciiUtf8(string string2Encode)
         {
-            // Appends to the instance fields, so output from earlier calls on the same object is
-            // prepended to the result.
+            stringToConvert = "";
             for (int i = 0; i < string2Encode.Length; i++)
             {
                 char character = string2Encode[i];

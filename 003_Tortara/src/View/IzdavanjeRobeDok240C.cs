@@ -326,6 +326,22 @@ namespace Tortara.View
         //uklanjanje reda iz liste dokumenata
         public void ukloniRed(int idReda)
         {
+            // idReda is the row in the grid, which may show the filtered copy: the closed document's
+            // row in podaci is the one with its Broj.
+            string broj = this.dataGrid1[idReda, 4].ToString();
+            // A filter is active, so it is cleared and the full list is shown again.
+            if (textBoxDobavljac.Text.Trim().Length > 0)
+            {
+                this.textBoxDobavljac.Text = "";
+                this.inputPanel1.Enabled = false;
+                Cursor.Current = Cursors.WaitCursor;
+                Cursor.Show();
+                this.dataGrid1.DataSource = this.podaci;
+                Cursor.Current = Cursors.Default;
+            }
+            for (int i = 0; i < this.podaci.Rows.Count; i++)
+                if (this.podaci.Rows[i][4].ToString().Equals(broj))
+                    idReda = i;
             this.podaci.Rows[idReda].Delete();
             this.dataGrid1.Refresh();
             // If rows remain past the deleted index, the same index is selected again, which is
@@ -343,16 +359,6 @@ namespace Tortara.View
             else if (this.podaci.Rows.Count == 0)
             {
                 red = -1;
-            }
-            // A filter is active, so it is cleared and the full list is shown again.
-            if (textBoxDobavljac.Text.Trim().Length > 0)
-            {
-                this.textBoxDobavljac.Text = "";
-                this.inputPanel1.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Cursor.Show();
-                this.dataGrid1.DataSource = this.podaci;
-                Cursor.Current = Cursors.Default;
             }
         }
 

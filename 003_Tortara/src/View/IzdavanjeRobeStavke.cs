@@ -504,8 +504,11 @@ namespace Tortara.View
             }
             resetView();
 
-            // Kada su sve stavke izdate i slažu se sa trebovanim, nudi se zaključavanje.
-            if (prebrojIzdate() == podaci.Rows.Count)
+            // Kada su sve stavke dokumenta izdate (i one iz magacina koji nisu izabrani) i slažu se
+            // sa trebovanim, nudi se zaključavanje; broj se čita sa labele, kao u PrijemRobeVpStavkeOnLine.
+            prebrojIzdate();
+            string[] splitNiz = labelStavki.Text.Split('/');
+            if (splitNiz[0].Equals(splitNiz[1]))
             {
                 if (!checkControl(false)) return;
                 zakljucajDokument();

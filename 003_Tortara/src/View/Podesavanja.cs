@@ -188,13 +188,15 @@ namespace Tortara.View
 
         /// <summary>
         /// Upisuje vrednost ključa u konfiguraciju. IP se upisuje kako je unet (setIp), ostali
-        /// ključevi preko setKeyValue (velikim slovima). ProveriServer mora biti ceo broj sekundi
-        /// jer ga Main čita sa int.Parse.
+        /// ključevi preko setKeyValue (velikim slovima). ProveriServer mora biti ceo broj sekundi,
+        /// najmanje 0, jer ga Main čita sa int.Parse i u milisekundama daje timer1.Interval.
         /// </summary>
         public bool sacuvaj(string kljuc, string vrednost)
         {
             vrednost = vrednost.Trim();
-            if (kljuc.Equals("ProveriServer") && !fn.IsInteger(vrednost))
+            int sekundi;
+            if (kljuc.Equals("ProveriServer") && !(fn.IsInteger(vrednost) && int.TryParse(vrednost, out sekundi)
+                && sekundi >= 0 && sekundi <= int.MaxValue / 1000))
                 return false;
             if (kljuc.Equals("IP"))
             {

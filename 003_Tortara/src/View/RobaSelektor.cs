@@ -275,6 +275,8 @@ namespace Tortara.View
             checkBoxPoDelovima.Checked = false;
             // The font is created on Load and applied to the grid on each successful search.
             font = new Font("Tahoma", 7, FontStyle.Regular);//Postavljanje fonta u datagridu sa artiklima
+            // the search box takes the focus the constructor's Focus() asks for, before the form is shown
+            ActiveControl = textBoxNaziv;
         }
 
         private void dataGrid1_Click(object sender, EventArgs e)

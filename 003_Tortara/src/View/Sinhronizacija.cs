@@ -152,7 +152,10 @@ namespace Tortara.View
             this.comboBox1.SelectedItem = "Slanje Popisa";
             // Selecting the "Slanje" tab raises tabControl1_SelectedIndexChanged, which reads
             // TipProjekta and may replace the "Slanje Popisa" choice set just above.
-            this.tabControl1.SelectedIndex = 1;
+            this.tabControl1.SelectedIndex = iIdiNaTab;
+            // the send item the caller names replaces that choice
+            if (this.slanje != "")
+                this.comboBox1.SelectedItem = this.slanje;
         }
         
         private void buttonSacuvaj_Click(object sender, System.EventArgs e) 

@@ -474,6 +474,15 @@ namespace Tortara.View
             dps.dodajStavku(dr[0].ToString(), dr[3].ToString(), textBoxDob.Text, uniqMark);
         }
 
+        // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
+                return base.ProcessCmdKey(ref msg, keyData);
+            dataGrid1_KeyPress(dataGrid1, new KeyPressEventArgs('\r'));
+            return true;
+        }
+
         /// <summary>
         /// DataGrid KeyPress event handler.
         /// </summary>

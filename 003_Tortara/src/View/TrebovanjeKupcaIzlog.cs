@@ -323,6 +323,15 @@ namespace Tortara.View
         /// <summary>
         /// Enter na redu briše stavku iz liste.
         /// </summary>
+        // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
+                return base.ProcessCmdKey(ref msg, keyData);
+            dataGrid1_KeyPress(dataGrid1, new KeyPressEventArgs('\r'));
+            return true;
+        }
+
         private void dataGrid1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r' || dataGrid1.CurrentRowIndex < 0)
