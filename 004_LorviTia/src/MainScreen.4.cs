@@ -721,11 +721,15 @@ namespace LorviTia
                         }
                         checkBoxSviArtikli.Checked = true;
 
-                        // Always selects the first store, so this job ignores any user choice. It
-                        // throws if the combo box holds no items.
+                        // Always selects the first store, so the interactive run ignores any user
+                        // choice. It throws if the combo box holds no items.
                         comboBoxMPObj.SelectedIndex = 0;
 
-                        metodeZaSinhroPC.Add("preuzmiArtikleMP" + comboBoxMPObj.SelectedItem.ToString().Substring(0, 2));
+                        // The unattended run takes the store code from parametri[1], as "Popis MP" does.
+                        if (parametri.Count > 0)
+                            metodeZaSinhroPC.Add("preuzmiArtikleMP" + parametri[1]);
+                        else
+                            metodeZaSinhroPC.Add("preuzmiArtikleMP" + comboBoxMPObj.SelectedItem.ToString().Substring(0, 2));
                         metodeZaSinhroPC.Add("preuzmiBarkodove");
 
                         metodeZaSinhroPCAndroid.Add("upisiSysini");

@@ -631,7 +631,8 @@ namespace LorviTia
 		private void buttonIndeksiraj_Click(object sender, System.EventArgs e)
 		{
 			Indeksiraj IND = new Indeksiraj();
-			if(IND.kreirajA(deviceID))					
+			// Kao Isprazni i Kreiraj: indeks 0 (PDA) indeksira .sdf, ostali (Android) .sqlite.
+			if(comboBoxDevice.SelectedIndex == 0 ? IND.kreiraj(deviceID) : IND.kreirajA(deviceID))
 				MessageBox.Show("Indeksi uspesno kreirani!","Obavestenje");
 			else
 				MessageBox.Show("Neuspelo indeksiranje baze, pogledaj log fajl!!!","Obavestenje");

@@ -12,10 +12,12 @@ namespace LorviTia
     {
         #region [Priprema radne baze]
         /// <summary>
-        /// Prazni radnu kopiju TortaraBK&lt;deviceID&gt;.sdf i brise njene indekse.
+        /// Pravi radnu kopiju TortaraBK&lt;deviceID&gt;.sdf iz sablona (kao konstruktor; kopirajNaUredjaj
+        /// je brise posle svake isporuke), prazni je i brise njene indekse.
         /// </summary>
         private bool pripremaBaze()
         {
+            File.Copy(@".\Command\TortaraBK.sdf", @".\Command\TortaraBK" + deviceID + ".sdf", true);
             bool ispraznjena = ind.isprazni("bk" + deviceID);
             bool obrisani = ind.obrisi("bk" + deviceID);
             return ispraznjena && obrisani;

@@ -821,6 +821,10 @@ namespace LorviTia
             // 
             this.backgroundWorkerAndroid.WorkerReportsProgress = true;
             // 
+            // backgroundWorker5
+            // 
+            this.backgroundWorker5.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker5_DoWork);
+            // 
             // MainScreen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

@@ -646,6 +646,14 @@ namespace LorviTia
 				backgroundWorker5.RunWorkerAsync();
 			}
 		}
+
+		// ScanPal (bez USB veze): ista priprema kao za PDA (posalji("local")), na niti forme kao iz
+		// dugmeta, pa backgroundWorkerPrenos javlja napredak i po zavrsetku vraca formu; bez uredjaja
+		// baza ostaje u .\Command\ kao kod lokalnog punjenja (Ctrl + Uspostavi vezu).
+		private void backgroundWorker5_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+		{
+			Invoke(new MethodInvoker(delegate { posalji("local"); }));
+		}
 		#endregion event
 	}
 }

@@ -46,7 +46,7 @@ namespace LorviTia.Tests
         [InlineData("Terensko trebovanje Android", "00001", "SELECT vp_dan FROM vbr_prom WHERE vp_sifdok = '0D'", "1")]
         [InlineData("MP trebovanje Android", "01", "SELECT COUNT(*) FROM vbr_prom WHERE vp_sifdok = '1R'", "2")]
         [InlineData("Analize Android", "01", "SELECT fr_naziv FROM sysini", "Primer d.o.o.")]
-        [InlineData("PopisMP Android", "01", "SELECT COUNT(*) FROM roba", "3")]
+        [InlineData("PopisMP Android", "02", "SELECT group_concat(ro_sifra || '/' || ro_raf) FROM roba", "000101/C1")]
         [InlineData("PopisVP Android", "01", "SELECT COUNT(*) FROM roba", "4")]
         public void AndroidPosaoBezKorisnikaOstavljaBazuUIzlaznomFolderu(string posao, string objekat, string upit, string ocekivano)
         {
@@ -58,8 +58,9 @@ namespace LorviTia.Tests
             Assert.Equal("1", Radno.Vrednost(baza, "SELECT COUNT(*) FROM sqlite_master WHERE type = 'index' AND name = 'ro_sifra'"));
         }
 
+        /// <summary>Two jobs sent one after the other in one window: each delivers its own database.</summary>
         [Fact]
-        public void SlanjeUUredjajPuniBazuIKopiraJeNaUredjaj()
+        public void SlanjeUUredjajPuniBazuIKopiraJeNaUredjaj_IDrugiPosaoUIstomProzoru()
         {
             string uredjaj = Path.Combine(r.Folder, "uredjaj");
             Directory.CreateDirectory(Path.Combine(uredjaj, "Backup", "Command"));
@@ -76,6 +77,14 @@ namespace LorviTia.Tests
             Assert.Contains("Preuzeto artikala : 3", rezultat.Items.Cast<object>());
             Assert.Equal("3", Radno.Vrednost(Path.Combine(uredjaj, "Backup", "Command", "Tortara.sdf"), "SELECT COUNT(*) FROM roba"));
             Assert.False(File.Exists(Path.Combine("Command", "Tortara" + Radno.Id + ".sdf")));
+
+            Radno.Pozovi(forma, "buttonUspostaviVezu_Click", forma, EventArgs.Empty);
+            Radno.Polje<ComboBox>(forma, "comboBoxTipPreuzimanja").SelectedItem = "Prijem VP";
+            Radno.Pozovi(forma, "buttonPosalji_Click", forma, EventArgs.Empty);
+            Radno.Cekaj(() => rezultat.Items.Count > 0);
+
+            Assert.Empty(Radno.Polje<ArrayList>(forma, "greska"));
+            Assert.Equal("20/000002", Radno.Vrednost(Path.Combine(uredjaj, "Backup", "Command", "Tortara.sdf"), "SELECT rd_sifdok || '/' || rd_brojdok FROM rob_dok"));
         }
 
         [Fact]
@@ -87,7 +96,10 @@ namespace LorviTia.Tests
 
             uredjaj.SelectedIndex = 0;
             Radno.Pozovi(forma, "buttonKreiraj_Click", forma, EventArgs.Empty);
+            new Indeksiraj().obrisi(Radno.Id);
+            Radno.Pozovi(forma, "buttonIndeksiraj_Click", forma, EventArgs.Empty);
             Assert.Equal("1", Radno.Vrednost(Path.Combine("Command", "Tortara" + Radno.Id + ".sdf"), "SELECT COUNT(*) FROM sqlite_master WHERE type = 'index' AND name = 'ro_sifra'"));
+            Assert.False(File.Exists(Path.Combine("Command", "belmevan" + Radno.Id + ".sqlite")));
             Radno.Vrednost(bk, "INSERT INTO roba (ro_sifra, ro_naziv) VALUES ('1', 'x')");
             Radno.Pozovi(forma, "buttonIsprazniBazu_Click", forma, EventArgs.Empty);
             Assert.Equal("0", Radno.Vrednost(bk, "SELECT COUNT(*) FROM roba"));
@@ -97,7 +109,7 @@ namespace LorviTia.Tests
             Radno.Pozovi(forma, "buttonKreiraj_Click", forma, EventArgs.Empty);
             new Indeksiraj().obrisiA(Radno.Id);
             Radno.Pozovi(forma, "buttonIndeksiraj_Click", forma, EventArgs.Empty);
-            Assert.Equal(new[] { "Baza uspesno kreirana i indeksirana!", "Baza ispraznjena i obrisani indeksi", "Baza uspesno kreirana i indeksirana!", "Indeksi uspesno kreirani!" }, r.Poruke);
+            Assert.Equal(new[] { "Baza uspesno kreirana i indeksirana!", "Indeksi uspesno kreirani!", "Baza ispraznjena i obrisani indeksi", "Baza uspesno kreirana i indeksirana!", "Indeksi uspesno kreirani!" }, r.Poruke);
         }
     }
 }

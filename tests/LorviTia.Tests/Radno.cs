@@ -57,6 +57,9 @@ namespace LorviTia.Tests
                 }
             };
             zatvarac.Start();
+            // an earlier job's Application.Exit leaves a quit message queued, which would end this test's
+            // first message box at once: it is taken here
+            Application.DoEvents();
         }
 
         public string Izlaz { get { return Path.Combine(Folder, "izlaz"); } }
