@@ -329,16 +329,9 @@ namespace Tortara.View
             // idReda is the row in the grid, which may show the filtered copy: the closed document's
             // row in podaci is the one with its Broj.
             string broj = this.dataGrid1[idReda, 4].ToString();
-            // A filter is active, so it is cleared and the full list is shown again.
+            // A filter is active, so it is cleared and the full list is shown again, as the refresh image does.
             if (textBoxDobavljac.Text.Trim().Length > 0)
-            {
-                this.textBoxDobavljac.Text = "";
-                this.inputPanel1.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Cursor.Show();
-                this.dataGrid1.DataSource = this.podaci;
-                Cursor.Current = Cursors.Default;
-            }
+                imageOsvezi_Click(this, EventArgs.Empty);
             for (int i = 0; i < this.podaci.Rows.Count; i++)
                 if (this.podaci.Rows[i][4].ToString().Equals(broj))
                     idReda = i;
