@@ -163,6 +163,8 @@ namespace LorviTia
                 else
                 {
                     File.Copy(@".\Command\TortaraBK.sdf", @".\Command\TortaraBK" + deviceID + ".sdf", true);
+                    // Prozor nudi i Android odrzavanje (Kreiraj, Isprazni, Indeksiraj) nad istom radnom kopijom.
+                    if (parametri.Count == 0) File.Copy(@".\Command\belmevanbk.sqlite", @".\Command\belmevanbk" + deviceID + ".sqlite", true);
 
 
                     DBConnect conn = new DBConnect("bk" + deviceID);

@@ -641,6 +641,7 @@ namespace LorviTia
 			{
 				progressBar1.Visible = true;
 				buttonPosalji.Enabled = false;
+				startTime = System.DateTime.Now;
 				// RunWorkerAsync throws if the worker is already busy; disabling the button stops
 				// a second click from starting it.
 				backgroundWorker5.RunWorkerAsync();

@@ -104,7 +104,6 @@ namespace LorviTia.Tests
             Radno.Pozovi(forma, "buttonIsprazniBazu_Click", forma, EventArgs.Empty);
             Assert.Equal("0", Radno.Vrednost(bk, "SELECT COUNT(*) FROM roba"));
 
-            File.Copy(Path.Combine("Command", "belmevanbk.sqlite"), Path.Combine("Command", "belmevanbk" + Radno.Id + ".sqlite"));
             uredjaj.SelectedIndex = 1;
             Radno.Pozovi(forma, "buttonKreiraj_Click", forma, EventArgs.Empty);
             new Indeksiraj().obrisiA(Radno.Id);
