@@ -140,6 +140,10 @@ namespace Tortara.Tests
 
                 Assert.False(p.sacuvaj("ProveriServer", "pola minuta"));
                 Assert.Equal("0", p.procitaj("ProveriServer"));
+                // Main turns checking off only for the text "0"; "00" is saved as it reads it.
+                Assert.True(p.sacuvaj("ProveriServer", "00"));
+                Assert.Equal("0", p.procitaj("ProveriServer"));
+                using (new Main("07", "Pera", "01", "240320", "")) { }
             }
         }
     }

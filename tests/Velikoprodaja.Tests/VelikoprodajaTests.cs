@@ -126,14 +126,20 @@ namespace Velikoprodaja.Tests
         [Fact]
         public void PrijemRobeVp_KolicinaSeSaljeIDokumentZatvara_NepoznataSifraIPrevelikaKolicinaNe()
         {
+            // another supplier's open 20 document, listed before the sample's
+            s.Erp.Izvrsi("INSERT INTO " + TortaraServer.Erp.Pg + ".rob_dok (rd_sifdok, rd_brojdok, rd_iznos, rd_kom, rd_siffil, rd_datum) VALUES ('20', '000001', 0, '00001', '01', date('now', '-1 days'))");
+            PrijemRobeVpOnLine lista = null;
             List<string> poruke = null;
             var koraci = new Dictionary<string, Action<Form>>
             {
                 ["PrijemRobeVpOnLine"] = f =>
                 {
-                    Polje<DataGrid>(f, "dataGrid1").CurrentCell = new DataGridCell(0, 1);
-                    Pozovi(f, "dataGrid1_Click", f, EventArgs.Empty);
+                    // the supplier filter selects its document, and Stavke opens it
+                    lista = (PrijemRobeVpOnLine)f;
+                    Polje<TextBox>(f, "textBoxDobavljac").Text = "sever";
+                    Pozovi(f, "filtrirajListu");
                     Pozovi(f, "buttonStavke_Click", f, EventArgs.Empty);
+                    f.Close();
                 },
                 ["PrijemRobeVpStavkeOnLine"] = f =>
                 {
@@ -157,7 +163,9 @@ namespace Velikoprodaja.Tests
             Assert.Contains(poruke, p => p.Contains("Artikal ne postoji na dokumentu"));
             Assert.Contains(poruke, p => p.Contains("ne može biti veća od trebovane"));
             Assert.Equal("240", Primljeno("20", "000101"));
-            Assert.Equal("PDA", Nalog("20"));
+            Assert.Equal("PDA", s.Erp.Vrednost("SELECT rd_nalog FROM " + TortaraServer.Erp.Pg + ".rob_dok WHERE rd_sifdok = '20' AND rd_brojdok = '000002'"));
+            // the closed document left the list, the other supplier's stayed
+            Assert.Equal(new[] { "00001" }, Polje<DataTable>(lista, "podaci").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]

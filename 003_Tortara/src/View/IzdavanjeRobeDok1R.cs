@@ -275,6 +275,7 @@ namespace Tortara.View
 
         private void selektovanRed(int red)
         {
+            this.red = red; // Stavke opens the row selected here (a click, the filter or a closing)
             objekat = this.dataGrid1[red, 0].ToString();
             // The document number shown in column 2 is split after its first two characters and
             // must be at least two characters long. For example, "AB123" with sifdok "X" gives the
@@ -476,6 +477,15 @@ namespace Tortara.View
         /// </summary>
         public void ukloniRed(int idReda)
         {
+            // idReda is the row in the grid, which may show the filtered copy: the closed document's
+            // row in podaci is the one with its Broj.
+            string broj = this.dataGrid1[idReda, 2].ToString();
+            // A filter is active, so it is cleared and the full list is shown again, as the refresh image does.
+            if (textBoxDobavljac.Text.Trim().Length > 0)
+                imageOsvezi_Click(this, EventArgs.Empty);
+            for (int i = 0; i < this.podaci.Rows.Count; i++)
+                if (this.podaci.Rows[i][2].ToString().Equals(broj))
+                    idReda = i;
             // With ADO.NET, Delete removes a row that was only added, but only marks a loaded row
             // as deleted. In that case Rows.Count does not change, and this decides which branch
             // below runs.
@@ -496,19 +506,6 @@ namespace Tortara.View
             else
                 if (this.podaci.Rows.Count == 0)
                     red = -1;
-            // An active customer filter shows a copy of the table. The filter is cleared and the
-            // full list is bound again so the removal shows up.
-            if (textBoxDobavljac.Text.Trim().Length > 0)
-            {
-                this.textBoxDobavljac.Text = "";
-                this.inputPanel1.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Cursor.Show();
-                dataGrid1.DataSource = podaci;
-                dataGrid1.Refresh();
-                Cursor.Current = Cursors.Default;
-            }
-
         }
 
         private void textBoxDobavljac_TextChanged(object sender, EventArgs e)

@@ -111,6 +111,7 @@ namespace Tortara.View
         // selekcija reda
         void selektovanRed(int red)
         {
+            this.red = red; // Stavke opens the row selected here (a click, the filter or a closing)
             komitSifra = this.dataGrid1[red, 0].ToString();
             komitNaziv = this.dataGrid1[red, 1].ToString();
             objekat = this.dataGrid1[red, 2].ToString();

@@ -18,7 +18,7 @@ namespace Tortara.View
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new Lista();
             this.label1 = new System.Windows.Forms.Label();
             this.textBoxNaziv = new System.Windows.Forms.TextBox();
             this.buttonPronadji = new System.Windows.Forms.Button();

@@ -185,7 +185,7 @@ namespace Tortara.View
         /// </summary>
         private void Main_Closed(object sender, EventArgs e)
         {
-            Application.Exit();
+            Application.Exit(); Environment.Exit(0); // on Mono, Application.Exit from a dialog ends only the dialog
         }
 
         private void adminSinhro_Click(object sender, EventArgs e)
@@ -262,9 +262,10 @@ namespace Tortara.View
 
                 string tmrSrv = fn.getKeyValue("ProveriServer");
                 // When the new setting is "0", iTimerLoop keeps its previous value, so the
-                // interval is set from the old number of seconds.
+                // interval is set from the old number of seconds, if there is one (0 when
+                // checking was off at start).
                 if (!tmrSrv.Equals("0")) iTimerLoop = int.Parse(tmrSrv);
-                timer1.Interval = (iTimerLoop * 1000); 
+                if (iTimerLoop > 0) timer1.Interval = (iTimerLoop * 1000); 
             }
 
         }

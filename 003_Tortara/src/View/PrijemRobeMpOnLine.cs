@@ -145,6 +145,7 @@ namespace Tortara.View
         }
         private void selektovanRed(int red)
         {
+            this.red = red; // Stavke opens the row selected here (a click, the filter or a closing)
             // Cells are read by column index: 0 code, 1 name, 2 object, 4 number.
             objekat = dataGrid1[red,2].ToString().Trim(); 
             string komSifra = dataGrid1[red, 0].ToString().Trim();
@@ -282,6 +283,15 @@ namespace Tortara.View
         /// </summary>
         public void ukloniRed(int idReda)
         {
+            // idReda is the row in the grid, which may show the filtered copy: the closed document's
+            // row in podaci is the one with its Broj.
+            string broj = dataGrid1[idReda, 4].ToString();
+            // A filter is active, so it is cleared and the full list is shown again, as the refresh image does.
+            if (textBoxDobavljac.Text.Trim().Length > 0)
+                imageOsvezi_Click(this, EventArgs.Empty);
+            for (int i = 0; i < podaci.Rows.Count; i++)
+                if (podaci.Rows[i][4].ToString().Equals(broj))
+                    idReda = i;
             podaci.Rows[idReda].Delete();
             dataGrid1.Refresh();
             if (podaci.Rows.Count > idReda)

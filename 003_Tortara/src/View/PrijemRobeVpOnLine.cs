@@ -90,6 +90,7 @@ namespace Tortara.View
         }
         private void selektovanRed(int red)
         {
+            this.red = red; // Stavke opens the row selected here (a click, the filter or a closing)
             sKomitSifra = dataGrid1[red, 0].ToString();
             sKomitNaziv = dataGrid1[red, 1].ToString();
 
@@ -290,6 +291,15 @@ namespace Tortara.View
         /// </summary>
         public void ukloniRed(int idReda)
         {
+            // idReda is the row in the grid, which may show the filtered copy: the closed document's
+            // row in podaci is the one with its Broj.
+            string broj = dataGrid1[idReda, 3].ToString();
+            // A filter is active, so it is cleared and the full list is shown again, as the refresh image does.
+            if (textBoxDobavljac.Text.Trim().Length > 0)
+                imageOsvezi_Click(this, EventArgs.Empty);
+            for (int i = 0; i < podaci.Rows.Count; i++)
+                if (podaci.Rows[i][3].ToString().Equals(broj))
+                    idReda = i;
             podaci.Rows[idReda].Delete();
             dataGrid1.Refresh();
 

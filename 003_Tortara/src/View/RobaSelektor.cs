@@ -56,12 +56,18 @@ namespace Tortara.View
 
        
 
+        // Mono's DataGrid ends the edit of its list when it is left, and it has no list before the first search.
+        class Lista : DataGrid
+        {
+            protected override void OnLeave(EventArgs e) { if (DataSource != null) base.OnLeave(e); }
+        }
+
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new Lista();
             this.label1 = new System.Windows.Forms.Label();
             this.textBoxNaziv = new System.Windows.Forms.TextBox();
             this.buttonPronadji = new System.Windows.Forms.Button();

@@ -320,9 +320,6 @@ namespace Tortara.View
             barkodTextBox.Focus();
         }
 
-        /// <summary>
-        /// Enter na redu briše stavku iz liste.
-        /// </summary>
         // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
@@ -332,6 +329,9 @@ namespace Tortara.View
             return true;
         }
 
+        /// <summary>
+        /// Enter na redu briše stavku iz liste.
+        /// </summary>
         private void dataGrid1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r' || dataGrid1.CurrentRowIndex < 0)
