@@ -26,12 +26,6 @@ namespace Tortara.View
         string obj;
         #endregion
 
-        // Mono's DataGrid ends the edit of its list when it is left, and it has no list before the first search.
-        class Lista : DataGrid
-        {
-            protected override void OnLeave(EventArgs e) { if (DataSource != null) base.OnLeave(e); }
-        }
-
         #region Constructor
         public KontrolaPorucivanjePoNazivu(string deviceScreen, string obj)
         {

@@ -50,7 +50,7 @@ namespace Tortara.View
             this.textBoxKup = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonPronadji = new System.Windows.Forms.Button();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.inputPanel1 = new Microsoft.WindowsCE.Forms.InputPanel(this.components);
             this.buttonZatvori = new System.Windows.Forms.Button();
             this.comboBoxMestoKupca = new System.Windows.Forms.ComboBox();
@@ -278,15 +278,6 @@ namespace Tortara.View
             inputPanel1.Enabled = false;
         }
 
-
-        // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
-        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
-        {
-            if (keyData != System.Windows.Forms.Keys.Enter || !dataGrid1.ContainsFocus)
-                return base.ProcessCmdKey(ref msg, keyData);
-            dataGrid1_KeyPress(dataGrid1, new System.Windows.Forms.KeyPressEventArgs('\r'));
-            return true;
-        }
 
         private void dataGrid1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {

@@ -23,7 +23,7 @@ namespace Tortara.View
             this.labelStavki = new System.Windows.Forms.Label();
             this.kolicinaTextBox = new System.Windows.Forms.TextBox();
             this.nazivArtLabel = new System.Windows.Forms.Label();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelSifra = new System.Windows.Forms.Label();
             this.textBoxCena = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();

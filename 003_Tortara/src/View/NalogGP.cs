@@ -99,15 +99,6 @@ namespace Tortara.View
             dodajNalogStavku.add(dr[0].ToString(), dr[3].ToString(), 1, uniqMark, dr[2].ToString());
         }
 
-        // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
-                return base.ProcessCmdKey(ref msg, keyData);
-            dataGrid1_KeyPress(dataGrid1, new KeyPressEventArgs('\r'));
-            return true;
-        }
-
         private void dataGrid1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')

@@ -195,11 +195,14 @@ namespace Tortara.View
         {
             vrednost = vrednost.Trim();
             int sekundi;
-            if (kljuc.Equals("ProveriServer") && !(fn.IsInteger(vrednost) && int.TryParse(vrednost, out sekundi)
-                && sekundi >= 0 && sekundi <= int.MaxValue / 1000))
-                return false;
-            // Main gasi proveru samo za tekst "0": broj se upisuje kako ga Main cita ("00" -> "0", "007" -> "7").
-            if (kljuc.Equals("ProveriServer")) vrednost = int.Parse(vrednost).ToString();
+            if (kljuc.Equals("ProveriServer"))
+            {
+                if (!(fn.IsInteger(vrednost) && int.TryParse(vrednost, out sekundi)
+                    && sekundi >= 0 && sekundi <= int.MaxValue / 1000))
+                    return false;
+                // Main gasi proveru samo za tekst "0": broj se upisuje kako ga Main cita ("00" -> "0", "007" -> "7").
+                vrednost = sekundi.ToString();
+            }
             if (kljuc.Equals("IP"))
             {
                 fn.setIp(vrednost);

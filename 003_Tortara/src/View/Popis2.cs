@@ -187,18 +187,6 @@ namespace Tortara.View
 
         }
 
-        /// <summary>
-        /// Mono's DataGrid keeps Enter for itself, so its KeyPress never sees it; Enter on the
-        /// grid is handed to dataGrid1_KeyPress here, as the device's grid does.
-        /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
-                return base.ProcessCmdKey(ref msg, keyData);
-            dataGrid1_KeyPress(dataGrid1, new KeyPressEventArgs((char)13));
-            return true;
-        }
-
         private void dataGrid1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
@@ -576,7 +564,7 @@ namespace Tortara.View
         {
             this.labelSifra = new System.Windows.Forms.Label();
             this.barkodTextBox = new System.Windows.Forms.TextBox();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.nazivArtLabel = new System.Windows.Forms.Label();
             this.kolicinaTextBox = new System.Windows.Forms.TextBox();
             this.labelStavki = new System.Windows.Forms.Label();

@@ -56,12 +56,6 @@ namespace Tortara.View
 
        
 
-        // Mono's DataGrid ends the edit of its list when it is left, and it has no list before the first search.
-        class Lista : DataGrid
-        {
-            protected override void OnLeave(EventArgs e) { if (DataSource != null) base.OnLeave(e); }
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()

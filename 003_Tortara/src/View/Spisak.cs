@@ -99,7 +99,7 @@ namespace Tortara.View
             this.nazivArtLabel = new System.Windows.Forms.Label();
             this.labelKolicina = new System.Windows.Forms.Label();
             this.kolicinaTextBox = new System.Windows.Forms.TextBox();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelStavki = new System.Windows.Forms.Label();
             this.labelStav = new System.Windows.Forms.Label();
             this.buttonZatvori = new System.Windows.Forms.Button();
@@ -472,15 +472,6 @@ namespace Tortara.View
             // Stores only the code, quantity, list number and marker; the name, unit and price are
             // not saved.
             dps.dodajStavku(dr[0].ToString(), dr[3].ToString(), textBoxDob.Text, uniqMark);
-        }
-
-        // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
-                return base.ProcessCmdKey(ref msg, keyData);
-            dataGrid1_KeyPress(dataGrid1, new KeyPressEventArgs('\r'));
-            return true;
         }
 
         /// <summary>

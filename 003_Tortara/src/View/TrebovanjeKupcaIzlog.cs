@@ -64,7 +64,7 @@ namespace Tortara.View
             this.labelKol = new System.Windows.Forms.Label();
             this.kolicinaTextBox = new System.Windows.Forms.TextBox();
             this.labelCena = new System.Windows.Forms.Label();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelStavki = new System.Windows.Forms.Label();
             this.buttonPosalji = new System.Windows.Forms.Button();
             this.buttonObrisi = new System.Windows.Forms.Button();
@@ -318,15 +318,6 @@ namespace Tortara.View
             kolicinaTextBox.Enabled = false;
             barkodTextBox.Text = "";
             barkodTextBox.Focus();
-        }
-
-        // Mono's DataGrid keeps Enter for itself; Enter on the grid is handed to dataGrid1_KeyPress here.
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData != Keys.Enter || !dataGrid1.ContainsFocus)
-                return base.ProcessCmdKey(ref msg, keyData);
-            dataGrid1_KeyPress(dataGrid1, new KeyPressEventArgs('\r'));
-            return true;
         }
 
         /// <summary>
