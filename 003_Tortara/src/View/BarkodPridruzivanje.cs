@@ -38,7 +38,7 @@ namespace Tortara.View
         {
             this.labelStatus = new System.Windows.Forms.Label();
             this.buttonNazad = new System.Windows.Forms.Button();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelNazivDole = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -33,7 +33,7 @@ namespace Tortara.View
             this.buttonStavke = new System.Windows.Forms.Button();
             this.labelDetaljiDokumenta1 = new System.Windows.Forms.Label();
             this.buttonZatvori = new System.Windows.Forms.Button();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelDetaljiDokumenta0 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.imageOsvezi = new System.Windows.Forms.PictureBox();

@@ -30,7 +30,7 @@ namespace Tortara.View
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Tortara.View.IzdavanjeRobeStavkeStatus));
             this.labelStatus = new System.Windows.Forms.Label();
             this.buttonNazad = new System.Windows.Forms.Button();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelNazivDole = new System.Windows.Forms.Label();
             this.imageLockDokument = new System.Windows.Forms.PictureBox();
             this.SuspendLayout();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Tortara.View
 {
     /// <summary>
-    /// The list grid of RobaSelektor and KontrolaPorucivanjePoNazivu. Mono's DataGrid ends the edit
+    /// The list grid of RobaSelektor, RobaSelektorMP and KontrolaPorucivanjePoNazivu. Mono's DataGrid ends the edit
     /// of its list when it is left, and these grids have no list before the first search: an empty
     /// one is left without it.
     /// </summary>
@@ -18,7 +18,9 @@ namespace Tortara.View
 
     /// <summary>
     /// The grid of the forms whose KeyPress handler acts on Enter (Popis2, KupacSelektor, NalogGP,
-    /// Spisak, TrebovanjeKupcaIzlog). Mono's DataGrid keeps Enter for itself, so its KeyPress never
+    /// Spisak, TrebovanjeKupcaIzlog, IzdavanjeRobeStavke, IzdavanjeRobeStavkeStatus, PrijemRobeMpStavkeStatus,
+    /// PrijemRobeVpStavkeOnLine, PrijemRobeMpStavkeOnLine, BarkodPridruzivanje, IzdavanjeRobeDok240C,
+    /// PrijemRobeVpOnLine, PrijemRobeMpOnLine). Mono's DataGrid keeps Enter for itself, so its KeyPress never
     /// sees it; here Enter on the grid reaches KeyPress, as on the device's grid.
     /// </summary>
     class ListaSaEnterom : Lista

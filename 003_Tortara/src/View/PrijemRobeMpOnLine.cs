@@ -455,7 +455,7 @@ namespace Tortara.View
             this.buttonStavke = new System.Windows.Forms.Button();
             this.labelDetaljiDokumenta = new System.Windows.Forms.Label();
             this.buttonZatvori = new System.Windows.Forms.Button();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.textBoxDobavljac = new System.Windows.Forms.TextBox();

@@ -192,7 +192,7 @@ namespace Tortara.View
             this.textBoxBarkod = new System.Windows.Forms.TextBox();
             this.labelSifra = new System.Windows.Forms.Label();
             this.buttonNazad = new System.Windows.Forms.Button();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelBrojDok = new System.Windows.Forms.Label();
             this.buttonPonisti = new System.Windows.Forms.Button();
             this.labelNazivDole = new System.Windows.Forms.Label();

@@ -32,7 +32,7 @@ namespace Tortara.View
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Tortara.View.PrijemRobeVpOnLine));
             this.buttonStavke = new System.Windows.Forms.Button();
             this.labelDetaljiDokumenta1 = new System.Windows.Forms.Label();
-            this.dataGrid1 = new System.Windows.Forms.DataGrid();
+            this.dataGrid1 = new ListaSaEnterom();
             this.labelDetaljiDokumenta0 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.buttonZatvori = new System.Windows.Forms.Button();

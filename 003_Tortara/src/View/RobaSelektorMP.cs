@@ -499,7 +499,7 @@ namespace Tortara.View
     private void InitializeComponent()
     {
       this.components = new System.ComponentModel.Container();
-      this.dataGrid1 = new DataGrid();
+      this.dataGrid1 = new Lista();
       this.inputPanel1 = new Microsoft.WindowsCE.Forms.InputPanel(this.components);
       this.buttonZatvori = new Button();
       this.panel1 = new Panel();

@@ -330,6 +330,7 @@ namespace Tortara.View
             int red = dataGrid1.CurrentRowIndex;
             if (popisi.obrisi(dataGrid1[red, 0].ToString(), dataGrid1[red, 3].ToString(), dataGrid1[red, 4].ToString()) == 1)
                 osveziListu();
+            barkodTextBox.Focus();
         }
 
         /// <summary>
