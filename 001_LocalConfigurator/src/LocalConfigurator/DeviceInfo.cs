@@ -109,7 +109,7 @@ namespace LocalConfigurator
 		{
 			bool b = false;
 
-			if (Loaded)
+			if (Loaded && GetRemoteCurrentVersion() != null)
 			{
 				Version CurrentVersion, DeviceVersion;
 
