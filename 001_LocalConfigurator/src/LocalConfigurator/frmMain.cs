@@ -1633,8 +1633,11 @@ namespace LocalConfigurator
 					cloningFileName = _CurrentCfgFileName;
 				}
 				_CurrentCfgFileName = filename;
+				XmlDocument loadedDoc = new XmlDocument();
+				loadedDoc.XmlResolver = null;
+				loadedDoc.Load(_CurrentCfgFileName);
 				_XDoc.RemoveAll();
-				_XDoc.Load(_CurrentCfgFileName);
+				_XDoc.LoadXml(loadedDoc.OuterXml);
 
 				ConfiguratorHelper ch = new ConfiguratorHelper(_Configurator,_XDoc,imgTree);
 				// The file is kept in memory in "mobile" form. SerializeCfg and
