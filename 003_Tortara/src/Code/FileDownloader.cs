@@ -68,7 +68,7 @@ namespace Tortara.Code
 
             // Runs after the finally block, so the file handle is already closed and the delete
             // can succeed.
-            if (!result)
+            if (!result && null != fileStream)
             {
                 if (File.Exists(destination))
                     File.Delete(destination);
