@@ -26,11 +26,11 @@ namespace Tortara.Command
 
         /// <summary>
         /// Input is a flat list of twelve values per document, in the column order of rob_dok in
-        /// the insert below. On an exception the status stays as it was before the call, so an
-        /// earlier "1" is returned again.
+        /// the insert below. On an exception the status is returned empty.
         /// </summary>
         public string dodajPrezentacije(ArrayList aPrezentacije)
         {
+            this.status = "";
             db = new DBConnect();
             this.db.conn.Open();
             insCmd = db.conn.CreateCommand();
@@ -144,6 +144,7 @@ namespace Tortara.Command
         /// </summary>
         public string dodajPrezentacijeStavke(ArrayList aPrezentacijeStavke)
         {
+            this.status = "";
             db = new DBConnect();
             this.db.conn.Open();
             insCmd = db.conn.CreateCommand();
