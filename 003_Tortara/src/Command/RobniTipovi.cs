@@ -32,8 +32,9 @@ namespace Tortara.Command
 
             try
             {
-                // A second DBConnect replaces the one opened just above, and only this second one
-                // is closed below.
+                // A second DBConnect replaces the one opened just above, which is closed first;
+                // the second one is closed below.
+                this.db.conn.Close();
                 this.db = new DBConnect();
                 db.conn.Open();
                 var comand1 = db.conn.CreateCommand();
