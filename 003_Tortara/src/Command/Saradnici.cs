@@ -24,8 +24,8 @@ namespace Tortara.Command
         private SqlCeDataReader rdr;
 
         /// <summary>
-        /// Input is a flat list of code, name and person triples. On an exception the status is not
-        /// set, so it keeps its previous value, "" on a new instance.
+        /// Input is a flat list of code, name and person triples. On an exception the status is
+        /// set to "".
         /// </summary>
         public string add(ArrayList aSarad)
         {
@@ -70,6 +70,7 @@ namespace Tortara.Command
             catch (Exception e)
             {
                 e.ToString();
+                this.status = "";
             }
             finally
             {
