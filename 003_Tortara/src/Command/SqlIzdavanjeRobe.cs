@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlServerCe;
+using System.Globalization;
 
 #endregion
 
@@ -75,7 +76,7 @@ namespace Tortara.Command {
 
                     row[0] = rdr["rd_brojdok"].ToString();
                     row[1] = rdr["km_naziv"].ToString();
-                    row[2] = this.srediDatum(rdr["rd_datum"].ToString());
+                    row[2] = this.srediDatum(Convert.ToString(rdr["rd_datum"], CultureInfo.InvariantCulture));
                     row[3] = rdr["rd_iznos"].ToString();
                     row[4] = rdr["rd_sifmpob"].ToString();
 
@@ -162,11 +163,10 @@ namespace Tortara.Command {
             // culture's decimal separator.
             string akcVrednostUpis = (akcVrednost + 0.01).ToString();
 
-            // vp_akc is set only when it is still in an empty-like state ('.00', '' or '0.00');
-            // otherwise the existing value is kept. The simple CASE compares vp_akc = null, which
-            // never matches, so a null vp_akc falls to ELSE and stays null.
+            // vp_akc is set only when it is still null or in an empty-like state ('.00', '' or
+            // '0.00'); otherwise the existing value is kept. A null vp_akc is compared as ''.
             sql = "UPDATE vbr_prom set vp_marza = @kolicina, vp_lice = @lice" +
-                ", vp_akc = CASE vp_akc WHEN null THEN '" + akcVrednostUpis + "' WHEN '.00' THEN '" + akcVrednostUpis
+                ", vp_akc = CASE COALESCE(vp_akc, '') WHEN '.00' THEN '" + akcVrednostUpis
                 + "' WHEN '' THEN '" + akcVrednostUpis + "' WHEN '0.00' THEN '" + akcVrednostUpis + "' " +
                 "ELSE vp_akc END " +
                 "WHERE vp_sifdok = '1R' AND vp_brojdok = @brojDok" +
@@ -185,19 +185,18 @@ namespace Tortara.Command {
         }
 
         /// <summary>
-        /// Counts lines on the document whose checked quantity is still missing. Because of GROUP
-        /// BY vp_marza, each empty-like value forms its own group, and only the last group's count
-        /// is returned. For example, 2 null lines and 3 '0' lines can return either 2 or 3.
+        /// Counts lines on the document whose checked quantity is still missing. For example,
+        /// 2 null lines and 3 '0' lines return 5.
         /// </summary>
         public int sveUpisano(string brojDok, string filijala) {
             db = new DBConnect();
             this.db.conn.Open();
             this.insCmd = this.db.conn.CreateCommand();
             int count = 0;
-            string sql = "SELECT Count(vp_marza) FROM vbr_prom WHERE " +
+            string sql = "SELECT Count(*) FROM vbr_prom WHERE " +
                 "(vp_marza is null OR vp_marza = '0' OR vp_marza = '' OR vp_marza = '.000') " +
                 "AND vp_sifdok = '1R' AND vp_brojdok = @brojDok" + 
-                " AND vp_sifposl = @filijala GROUP BY vp_marza "; 
+                " AND vp_sifposl = @filijala "; 
 
             this.insCmd.CommandText = sql;
             this.insCmd.Parameters.AddWithValue("@brojDok", brojDok ?? string.Empty);
@@ -206,8 +205,7 @@ namespace Tortara.Command {
 
             while (rdr.Read()) {
                 if (rdr[0] != System.DBNull.Value) {
-                    // COUNT(column) skips nulls, so a group of only null vp_marza rows counts as
-                    // 0.
+                    // COUNT(*) includes rows whose vp_marza is null.
                     count = (int)rdr[0];
                 }
             }
@@ -232,7 +230,7 @@ namespace Tortara.Command {
                 sql = "SELECT vp_brojdok, vp_sifra, vp_kol, vp_marza, vp_sifposl, vp_lice, vp_akc " +
                     "FROM vbr_prom, rob_dok WHERE rd_sifdok = vp_sifdok AND rd_brojdok = vp_brojdok AND " +
                     "rd_siffil = vp_sifposl AND vp_sifdok = '1R' " +
-                    "AND rd_prenos is null " +
+                    "AND (rd_prenos is null or rd_prenos = '') " +
                     "AND vp_marza > '0' GROUP BY vp_brojdok, vp_sifra, vp_kol, vp_marza, vp_sifposl, vp_lice, vp_akc";
 
                 this.insCmd.CommandText = sql;
