@@ -94,8 +94,8 @@ namespace Tortara.Command
                 command = db.conn.CreateCommand();
                 command.CommandText = sql;
                 rdr = command.ExecuteReader();
-                // zapocet is a field and is never reset to false, so once one call has found an
-                // open order, later calls on the same instance also return true and never insert.
+                // zapocet is reset on each call, so it reflects only the open order found now.
+                zapocet = false;
                 while (rdr.Read())
                 {
                     if (rdr["rd_sifdok"] != DBNull.Value)
@@ -197,24 +197,23 @@ namespace Tortara.Command
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
                 }
-                // Every item row gets the place code whenever any open header exists, not only the
-                // items of that order.
-                sql = "UPDATE vbr_prom SET vp_osp = @objekat WHERE EXISTS (SELECT rd_sifmpob FROM rob_dok WHERE rd_status = '1')";
+                // Only the items of the open order get the place code.
+                sql = "UPDATE vbr_prom SET vp_osp = @objekat WHERE vp_sifdok + vp_brojdok in (SELECT rd_sifdok + rd_brojdok FROM rob_dok WHERE rd_status = '1' AND rd_sifdok in ('0D', '0C'))";
                 // This parameter stays on the command and is reused by the final update's
                 // rd_sifmpob.
                 command.Parameters.Add(parametar("@objekat", objekat));
                 command.CommandText = sql;
                 command.ExecuteNonQuery();
 
-                // The discount is built into the text using the current culture's number format.
-                sql = "UPDATE rob_dok set rd_rabat = '" + rabat + "' WHERE rd_status = '1' AND rd_sifdok in ('0D', '0C')";
+                // The discount is built into the text using the invariant number format.
+                sql = "UPDATE rob_dok set rd_rabat = '" + rabat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' WHERE rd_status = '1' AND rd_sifdok in ('0D', '0C')";
                 command.CommandText = sql;
                 command.ExecuteNonQuery();
 
                 // Amounts are rounded to 2 decimals, so 12.345 becomes 12.34 under banker's
                 // rounding. rd_komvred gets the same value as rd_iznos. Only headers whose status
                 // equals status2 are changed.
-                sql = "UPDATE rob_dok set rd_status = @status, rd_iznos = " + Math.Round(iznos, 2) + ", rd_sifmpob = @objekat, rd_magvred = " + Math.Round(magvred, 2) + ", rd_komvred = " + Math.Round(iznos, 2) + ", rd_napomen = @napomena WHERE rd_status = @status2  AND rd_sifdok in ('0D', '0C')";
+                sql = "UPDATE rob_dok set rd_status = @status, rd_iznos = " + Math.Round(iznos, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", rd_sifmpob = @objekat, rd_magvred = " + Math.Round(magvred, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", rd_komvred = " + Math.Round(iznos, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", rd_napomen = @napomena WHERE rd_status = @status2  AND rd_sifdok in ('0D', '0C')";
                 command.Parameters.Add(parametar("@status", status));
                 command.Parameters.Add(parametar("@napomena", napomena));
                 command.Parameters.Add(parametar("@status2", status2));
@@ -716,7 +715,7 @@ namespace Tortara.Command
             {
                 // Grouping is by number only, so a '0D' and a '0C' order sharing a number are
                 // counted together.
-                sql = "SELECT COUNT(vp_brojdok) as broj from vbr_prom, rob_dok WHERE rd_sifdok+rd_brojdok = vp_sifdok+vp_brojdok AND (rd_prenos is null or rd_prenos = '') AND vp_sifdok in ('0D', '0C') GROUP BY vp_brojdok ORDER BY vp_brojdok";
+                sql = "SELECT COUNT(vp_brojdok) as broj from vbr_prom, rob_dok WHERE rd_sifdok+rd_brojdok = vp_sifdok+vp_brojdok AND rd_status = '2' AND (rd_prenos is null or rd_prenos = '') AND vp_sifdok in ('0D', '0C') GROUP BY vp_brojdok ORDER BY vp_brojdok";
                 command.CommandText = sql;
                 rdr = command.ExecuteReader();
                 while (rdr.Read())
