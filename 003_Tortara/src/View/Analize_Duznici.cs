@@ -396,7 +396,18 @@ namespace Tortara.View
                     porukaPreuzimanje = "Podaci preuzeti";
                 }
 
-                this.labelStatusPreuzimanja.Invoke(new System.EventHandler(updateLabelStatus));
+                try
+                {
+                    this.labelStatusPreuzimanja.Invoke(new System.EventHandler(updateLabelStatus));
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
                 System.Threading.Thread.Sleep(1000);
             }
         }
@@ -665,7 +676,18 @@ namespace Tortara.View
                     porukaPreuzimanje = "Podaci preuzeti";
                 }
 
-                this.labelStatusPreuzimanja.Invoke(new System.EventHandler(updateLabelStatus));
+                try
+                {
+                    this.labelStatusPreuzimanja.Invoke(new System.EventHandler(updateLabelStatus));
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
                 System.Threading.Thread.Sleep(1000);
             }
         }
