@@ -178,7 +178,10 @@ namespace Tortara.View
             {
                 if (e.KeyChar == 13) //enter
                 {
-                    upisiBarkod(dataGrid1[iCurRow, 0].ToString(), dataGrid1[iCurRow, 2].ToString());
+                    if (dataGrid1[iCurRow, 6].ToString().Equals("KG"))
+                        MessageBox.Show("Za KG artikle nije dozvoljeno pridruživanje barkoda !", "Upozorenje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    else
+                        upisiBarkod(dataGrid1[iCurRow, 0].ToString(), dataGrid1[iCurRow, 2].ToString());
                 }
             }
         }
