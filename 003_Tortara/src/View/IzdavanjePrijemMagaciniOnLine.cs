@@ -54,6 +54,7 @@ namespace Tortara.View
                 // AutoScroll lets longer lists scroll.
                 iPozicija += 50;
             }
+            buttonNazad.Top = Math.Max(buttonNazad.Top, iPozicija);
         }
 
         /// <summary>
