@@ -40,9 +40,7 @@ namespace Tortara.View {
             Cursor.Show();
             this.sifDokZaPreuzimanje = "1R";
             this.dokZaPreuzimanje = "MP Trebovanje";
-            // All four buttons stay disabled until preuzmiDokumenta re-enables them, on every path
-            // except a failed service URL lookup, where the method returns early and leaves them
-            // disabled.
+            // All four buttons stay disabled until preuzmiDokumenta re-enables them, on every path.
             this.buttonMPTrebovanje.Enabled = false;
             this.buttonPredracun.Enabled = false;
             this.buttonVPProfaktura.Enabled = false;
@@ -104,6 +102,10 @@ namespace Tortara.View {
             } catch (Exception ex) {
                 this.fn.upisiLog("Neuspelo povezivanje na server: ", "Preuzimanje " + this.dokZaPreuzimanje);
                 MessageBox.Show("Neuspelo povezivanje na server");
+                this.buttonMPTrebovanje.Enabled = true;
+                this.buttonPredracun.Enabled = true;
+                this.buttonVPProfaktura.Enabled = true;
+                this.buttonZatvori.Enabled = true;
                 return;
             }
 
