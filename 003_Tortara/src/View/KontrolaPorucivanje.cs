@@ -288,9 +288,9 @@ namespace Tortara.View {
                             if (artikal[2].ToString().Equals("KOM")) {
                                 // Stock for pieces is trimmed like the prices. The warehouse stock
                                 // at index 8 is shown only in MP mode.
-                                labelZaliha2.Text = artikal[5].ToString().Substring(0, artikal[5].ToString().Length - 4);
+                                labelZaliha2.Text = artikal[5].ToString().Length >= 4 ? artikal[5].ToString().Substring(0, artikal[5].ToString().Length - 4) : artikal[5].ToString();
                                 if (tip.Equals("MP"))
-                                    labelVP.Text = "VP zal:" + artikal[8].ToString().Substring(0, artikal[8].ToString().Length - 4);
+                                    labelVP.Text = "VP zal:" + (artikal[8].ToString().Length >= 4 ? artikal[8].ToString().Substring(0, artikal[8].ToString().Length - 4) : artikal[8].ToString());
                                 else
                                     labelVP.Text = "";
                             } else {
@@ -405,7 +405,13 @@ namespace Tortara.View {
             } else {
                 // Any reply other than "1" is treated as an error, and the screen stays on the
                 // article.
-                String mar = service.setMarkica(fn.getDeviceID(),tip,obj,this.labelSifArt2.Text.Trim());
+                String mar;
+                try {
+                    mar = service.setMarkica(fn.getDeviceID(),tip,obj,this.labelSifArt2.Text.Trim());
+                } catch (Exception er) {
+                    MessageBox.Show("Centralna baza nije dostupna:\n" + er.ToString(), "Greška");
+                    return;
+                }
                 if (!mar.Equals("1")) {
                     MessageBox.Show(mar, "Greška");
                     return;
@@ -508,7 +514,13 @@ namespace Tortara.View {
             } else {
                 // The server replies "1" on success; any other text is shown to the user as the
                 // error.
-                String errx = service.setPredprInternoMagacin(this.labelSifArt2.Text.Trim(), this.textBoxKolicina.Text);
+                String errx;
+                try {
+                    errx = service.setPredprInternoMagacin(this.labelSifArt2.Text.Trim(), this.textBoxKolicina.Text);
+                } catch (Exception er) {
+                    MessageBox.Show("Centralna baza nije dostupna:\n" + er.ToString(), "Greška");
+                    return;
+                }
                 if (!errx.Equals("1")) {
                     MessageBox.Show(errx, "Greška");
                     return;
@@ -528,7 +540,8 @@ namespace Tortara.View {
         private void objekatComboBox_SelectedValueChanged(object sender, System.EventArgs e) {
             // The object code is kept in step with the combo, using the same two-character prefix
             // rule as the constructor.
-            obj = objekatComboBox.SelectedItem.ToString().Substring(0, 2);
+            if (objekatComboBox.SelectedItem != null)
+                obj = objekatComboBox.SelectedItem.ToString().Substring(0, 2);
         }
 
         /// <summary>
@@ -602,7 +615,7 @@ namespace Tortara.View {
                 } catch (Exception) {
                     // When the mass does not parse, the saved default is put back and an example
                     // of a valid format is shown.
-                    masa = double.Parse(def_masa);
+                    masa = def_masa.Equals("") ? 0.0 : double.Parse(def_masa);
                     this.textBoxMasa.Text = def_masa;
                     MessageBox.Show("Primer za masu: 0.250 ili 2.5 ili 1");
                 }
@@ -666,10 +679,18 @@ namespace Tortara.View {
             // PadLeft fills only fields that are shorter than their width. For example, an empty
             // column becomes two spaces and "5" becomes " 5", so the service always gets 1, 2 and
             // 1 characters.
-            string xml = service.setKoord(labelSifArt2.Text.Trim(), this.textBoxRed.Text.ToString().PadLeft(1, ' '), 
-                this.textBoxStub.Text.ToString().PadLeft(2, ' '), this.textBoxSprat.Text.ToString().PadLeft(1, ' '));
-            // The reply must be numeric; a positive value means success and clears the view.
-            short proba = short.Parse(xml);
+            string xml;
+            short proba;
+            try {
+                xml = service.setKoord(labelSifArt2.Text.Trim(), this.textBoxRed.Text.ToString().PadLeft(1, ' '), 
+                    this.textBoxStub.Text.ToString().PadLeft(2, ' '), this.textBoxSprat.Text.ToString().PadLeft(1, ' '));
+                // The reply must be numeric; a positive value means success and clears the view.
+                proba = short.Parse(xml);
+            } catch (Exception er) {
+                MessageBox.Show("Upis podataka u centralnu bazu nije uspeo:\n " + er.ToString(), "Obavešenje 84",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
             if (proba > 0) {
                 this.resetView();
             } else {
