@@ -317,6 +317,7 @@ namespace Tortara.View
                 }
                 else
                 {
+                    string staraSifra = komitSifra;
                     komitSifra = dataGrid1[red, 0].ToString();
                     Tortara.Command.MPTrebovanje mpTreb = new Tortara.Command.MPTrebovanje();
                     bool provera = mpTreb.postojiZapocetoMPTrebovanje(filijala, lice,komitSifra,mpobj);
@@ -334,7 +335,10 @@ namespace Tortara.View
                             mpTreb.obrisiStavkeTrebovanja();
                         }
                         else
+                        {
+                            komitSifra = staraSifra;
                             MessageBox.Show("Promenom dobavljača obustavljena", "Promena dobavljača");
+                        }
                     }
                 }
                 this.Close();
