@@ -190,7 +190,19 @@ namespace Tortara.View
                         // The web service has to approve the code for this shop (MpObjekat) before
                         // any local lookup runs. If it refuses, the code is selected so it can be
                         // overwritten, and no row is started.
-                        bool dozvola = service.getSifraSirovine(fn.getKeyValue("MpObjekat"), barkodTextBox.Text.ToString().Trim());
+                        bool dozvola;
+                        try
+                        {
+                            dozvola = service.getSifraSirovine(fn.getKeyValue("MpObjekat"), barkodTextBox.Text.ToString().Trim());
+                        }
+                        catch (Exception ex)
+                        {
+                            fn.pustiError();
+                            MessageBox.Show("Neuspela provera šifre: " + ex.Message, "Upozorenje", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            barkodTextBox.Focus();
+                            barkodTextBox.SelectAll();
+                            return;
+                        }
                         if (!dozvola)
                         {
                             fn.pustiError();
