@@ -35,9 +35,10 @@ namespace Tortara.View
             // CodeBase gives the path of the running assembly, so this is the folder the program
             // was started from.
             string executableLocation = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            if (!System.IO.File.Exists(executableLocation))
+            if (!System.IO.File.Exists(executableLocation + "\\Settings\\obavestenja.txt"))
             {
                 fn.upisiLog("", "");
+                return;
             }
             System.IO.StreamReader sr = System.IO.File.OpenText(executableLocation + "\\Settings\\obavestenja.txt");
             string S2 = null;
