@@ -335,9 +335,9 @@ namespace Tortara.View
                     // or several matches leave the grid as it is.
                     if (obrisano == 1)
                     {
-                        // This uses the grid row number as the table index, which holds while the
-                        // grid shows the table in its own order.
-                        tableUGridu.Rows[curRow].Delete();
+                        // The grid row number indexes the table's default view, which is the
+                        // order the grid shows.
+                        tableUGridu.DefaultView[curRow].Row.Delete();
                         tableUGridu.AcceptChanges();
 
                         // The deleted line's code and quantity are put back in the entry fields so
