@@ -717,6 +717,7 @@ namespace Tortara.View
             this.Text = "Belmevan :: Popis";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Popis_Load);
+            this.Closed += new System.EventHandler(this.Popis_Closed);
             this.ResumeLayout(false);
         }
         #endregion
