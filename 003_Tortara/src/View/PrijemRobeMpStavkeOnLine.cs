@@ -637,8 +637,7 @@ namespace Tortara.View
                 {
                     this.dataGrid1.UnSelect(redUTabeli);
 
-                    // This path does not touch kol_mnozi, so the multiplier from the last barcode
-                    // scan still applies when the quantity is sent.
+                    // No barcode is scanned on this path, so the multiplier is 1.
                     kol_mnozi = 1;
                     izlazSifra = tabelaTrebovano.Rows[redUTabeli][0].ToString();
                     izlazNaziv = tabelaTrebovano.Rows[redUTabeli][2].ToString();
