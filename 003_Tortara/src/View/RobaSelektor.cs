@@ -176,6 +176,8 @@ namespace Tortara.View
                 {
                     bool provera = checkBoxPoDelovima.Checked;
                     dt = new DataTable();
+                    selectedRow.Clear();
+                    selectedSifra.Clear();
                     dt = nadjiArt.nadjiPoNazivu(textBoxNaziv.Text.Trim(), provera,kolonaKol);
 
                     if (dt.Rows.Count < 1)
