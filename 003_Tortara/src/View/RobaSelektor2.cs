@@ -128,8 +128,8 @@ namespace Tortara.View
         {
             // The quantity is never reduced below 0. A decrement that would go negative is
             // ignored.
-            int num = int.Parse(this.textBoxKolicina.Text);
-            if ((num - 1) >= 0)
+            int num;
+            if (this.procitajKolicinu(out num) && (num - 1) >= 0)
             {
                 this.textBoxKolicina.Text = (num - 1).ToString();
                 this.azurirajListu(this.dataGrid1[this.red, 1].ToString(), int.Parse(this.textBoxKolicina.Text));
@@ -138,8 +138,8 @@ namespace Tortara.View
 
         private void buttonMinusDeset_Click(object sender, EventArgs e)
         {
-            int num = int.Parse(this.textBoxKolicina.Text);
-            if ((num - 10) >= 0)
+            int num;
+            if (this.procitajKolicinu(out num) && (num - 10) >= 0)
             {
                 this.textBoxKolicina.Text = (num - 10).ToString();
                 this.azurirajListu(this.dataGrid1[this.red, 1].ToString(), int.Parse(this.textBoxKolicina.Text));
@@ -148,20 +148,49 @@ namespace Tortara.View
 
         private void buttonPlus_Click(object sender, EventArgs e)
         {
-            this.textBoxKolicina.Text = (int.Parse(this.textBoxKolicina.Text) + 1).ToString();
+            int num;
+            if (!this.procitajKolicinu(out num))
+            {
+                return;
+            }
+            this.textBoxKolicina.Text = (num + 1).ToString();
             this.azurirajListu(this.dataGrid1[this.red, 1].ToString(), int.Parse(this.textBoxKolicina.Text));
         }
 
         private void buttonPlusDeset_Click(object sender, EventArgs e)
         {
-            this.textBoxKolicina.Text = (int.Parse(this.textBoxKolicina.Text) + 10).ToString();
+            int num;
+            if (!this.procitajKolicinu(out num))
+            {
+                return;
+            }
+            this.textBoxKolicina.Text = (num + 10).ToString();
             this.azurirajListu(this.dataGrid1[this.red, 1].ToString(), int.Parse(this.textBoxKolicina.Text));
         }
 
         private void buttonPlusSto_Click(object sender, EventArgs e)
         {
-            this.textBoxKolicina.Text = (int.Parse(this.textBoxKolicina.Text) + 100).ToString();
+            int num;
+            if (!this.procitajKolicinu(out num))
+            {
+                return;
+            }
+            this.textBoxKolicina.Text = (num + 100).ToString();
             this.azurirajListu(this.dataGrid1[this.red, 1].ToString(), int.Parse(this.textBoxKolicina.Text));
+        }
+
+        private bool procitajKolicinu(out int kol)
+        {
+            try
+            {
+                kol = int.Parse(this.textBoxKolicina.Text);
+                return true;
+            }
+            catch (Exception)
+            {
+                kol = 0;
+                return false;
+            }
         }
 
         private void buttonPrikazi_Click(object sender, EventArgs e)
@@ -791,7 +820,9 @@ namespace Tortara.View
 
         private void numericRabat_ValueChanged(object sender, EventArgs e)
         {
-            this.azurirajListu(this.dataGrid1[this.red, 1].ToString(), int.Parse(this.textBoxKolicina.Text));
+            int num;
+            if (this.procitajKolicinu(out num))
+                this.azurirajListu(this.dataGrid1[this.red, 1].ToString(), num);
         }
 
         /// <summary>
