@@ -739,6 +739,10 @@ namespace Tortara.View
                 // Shows the header on the entry tab as a reminder of which invoice the lines
                 // belong to.
                 labelDobavljac.Text = textBoxDobavljac.Text + " " + labelDobavljacNaziv.Text.Trim();
+                if (tabControl1.SelectedIndex == 1)
+                {
+                    ucitajListu();
+                }
                 barkodTextBox.Focus();
             }
         }
