@@ -956,9 +956,9 @@ namespace Tortara.View
                         }
                         catch (Exception ex)
                         {
-                            // This log line reads dt again, so it can throw itself when the lookup
-                            // returned no rows.
-                            fn.upisiLog("Neuspelo selektovanje stavke: ", sifD + " / " + dt.Rows[0][0].ToString() + " / " + dt.Rows[0][8].ToString() + " / " + dt.Rows[0][9].ToString() + " / " + dt.Rows[0][10].ToString() + " / " + ex.ToString());
+                            // This log line reads dt again, and adds the row details only when the
+                            // lookup returned a row.
+                            fn.upisiLog("Neuspelo selektovanje stavke: ", sifD + " / " + (dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() + " / " + dt.Rows[0][8].ToString() + " / " + dt.Rows[0][9].ToString() + " / " + dt.Rows[0][10].ToString() + " / " : "") + ex.ToString());
                             MessageBox.Show("Neuspelo selektovanje stavke. Pokušajte ponovo ", "Obaveštenje 87", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
                             resetujUnos();
                         }
@@ -987,7 +987,7 @@ namespace Tortara.View
 
         private void textBoxKolicina_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)13 && dt != null)
             {
                 // Articles in "KOM" need a whole number. Other units accept any positive number.
                 if ((dt.Rows[0][2].ToString().Trim().Equals("KOM") && fn.IsNaturalNumber(this.textBoxKolicina.Text.ToString())) || (!dt.Rows[0][2].ToString().Trim().Equals("KOM") && fn.IsPositiveNumber(this.textBoxKolicina.Text.ToString())))
@@ -1012,7 +1012,7 @@ namespace Tortara.View
                         // reads.
                         dr[4] = dt.Rows[0][5].ToString();
                         // New items go to the top of the grid. The row is added before the
-                        // database write, so it stays visible even if upisiStavku fails.
+                        // database write, and upisiStavku takes it out if the write is refused.
                         this.tableUGridu.Rows.InsertAt(dr, 0);
 
                         //SALJI SQL U BAZU
@@ -1058,6 +1058,11 @@ namespace Tortara.View
                 // This uses the dt and dr left by the last barcode lookup. It must run before
                 // another lookup replaces them.
                 retVal = mpt.dodajTrebovanjeStavku(dt.Rows[0][4].ToString(), dr[0].ToString(), dr[2].ToString(), dr[3].ToString(), dr[4].ToString(), filijala, lice);
+                if (retVal != "1")
+                {
+                    tableUGridu.Rows.Remove(dr);
+                    MessageBox.Show("Neuspelo dodavanje stavke u bazu:\n" + retVal, "Obaveštenje 89", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
+                }
             }
             catch (Exception ex)
             {
