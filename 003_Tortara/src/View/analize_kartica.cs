@@ -170,8 +170,8 @@ namespace Tortara.View
                  }
                 if (i == 2)
                 {
-                    // Failures while creating the service or sending are only logged; the loop
-                    // goes on and step 3 still reports the email as sent.
+                    // Failures while creating the service or sending are logged; a failed send
+                    // shows its own message and step 3 does not report the email as sent.
                     try
                     {
                         tortaraService = new Tortara.TortaraReference.TortaraService();
@@ -192,6 +192,8 @@ namespace Tortara.View
                     {
                         fn.upisiLog("Greska slanje kartice komitenta: ", ec.ToString());
                         fn.posaljiLog();
+                        porukaSlanje = "Neuspelo slanje kartice";
+                        i = 4;
                     }
                 }
                 if (i == 3)
@@ -201,7 +203,18 @@ namespace Tortara.View
 
                 // Label updates must run on the UI thread, so they go through Invoke, not a direct
                 // set.
-                labelStatusSlanja.Invoke(new EventHandler(updateLabelStatus));
+                try
+                {
+                    labelStatusSlanja.Invoke(new EventHandler(updateLabelStatus));
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
 
                 Thread.Sleep(1000);
             }
