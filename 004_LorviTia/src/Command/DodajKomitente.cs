@@ -18,7 +18,7 @@ namespace LorviTia.Command
         /// Inserts rows into komit from a flat list with 11 consecutive values per partner; for
         /// example, 22 values give two rows. Returns "1" on success, and an empty list inserts
         /// nothing and also returns "1". Failures are logged through upisiLog rather than thrown,
-        /// and the method then returns the status field as it stands. Rows inserted before the
+        /// and the method then returns an empty status. Rows inserted before the
         /// failure remain.
         /// </summary>
         public string add(ArrayList aKomitenti)
@@ -102,6 +102,7 @@ namespace LorviTia.Command
             }
             catch (Exception ex)
             {
+                status = "";
                 fn.upisiLog("Greska pri preuzimanju komitenata: ", ex.ToString());
             }
             finally
