@@ -209,8 +209,9 @@ namespace LorviTia.Command
             }
             catch (Exception e)
             {
-                // Unlike add, a failure here is written to the error log. The status keeps its
-                // earlier value, which is "1" if add succeeded.
+                // Unlike add, a failure here is written to the error log. The status is reset to
+                // "", so the failure is reported even if add succeeded.
+                status = "";
                 fn.upisiLog("SQL1: ", e.ToString());
                 e.ToString();
             }
