@@ -86,15 +86,15 @@ namespace LorviTia.Command
 
                 SQLiteCommand cmd = dbA.conn.CreateCommand();
 
-                sql = "DELETE FROM roba WHERE ro_sifra IN(SELECT MAX(ro_sifra) FROM roba GROUP BY ro_sifra HAVING COUNT(*)>1 )";
+                sql = "DELETE FROM roba WHERE ro_sifra IS NOT NULL AND rowid NOT IN(SELECT MIN(rowid) FROM roba GROUP BY ro_sifra )";
                 cmd.CommandText = sql;
                 cmd.ExecuteNonQuery();
 
-                sql = "DELETE FROM bar_kod WHERE bc_barkod IN(SELECT MAX(bc_barkod) FROM bar_kod GROUP BY bc_barkod HAVING COUNT(*)>1 )";
+                sql = "DELETE FROM bar_kod WHERE bc_barkod IS NOT NULL AND rowid NOT IN(SELECT MIN(rowid) FROM bar_kod GROUP BY bc_barkod )";
                 cmd.CommandText = sql;
                 cmd.ExecuteNonQuery();
 
-                sql = "DELETE FROM roba WHERE ro_naziv IN(SELECT MAX(ro_naziv) FROM roba GROUP BY ro_naziv HAVING COUNT(*)>1 )";
+                sql = "DELETE FROM roba WHERE ro_naziv IS NOT NULL AND rowid NOT IN(SELECT MIN(rowid) FROM roba GROUP BY ro_naziv )";
                 cmd.CommandText = sql;
                 cmd.ExecuteNonQuery();
 
