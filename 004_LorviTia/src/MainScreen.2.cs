@@ -537,6 +537,7 @@ namespace LorviTia
                 // poruka is always empty.
                 fn.upisiLog("PC Preuzimanje sysini: ", e.ToString());
                 greska.Add("PC Preuzimanje sysini");
+                odbcConn.Close();
             }
             return poruka;
         }
@@ -568,6 +569,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje filijala: ", e.ToString());
                 greska.Add("PC Preuzimanje filijala");
+                odbcConn.Close();
             }
             return poruka;
         }
@@ -598,6 +600,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje lozinki: ", e.ToString());
                 greska.Add("PC Preuzimanje lozinki");
+                odbcConn.Close();
             }
             return poruka;
         }
@@ -626,6 +629,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje pda: ", e.ToString());
                 greska.Add("PC Preuzimanje pda");
+                odbcConn.Close();
             }
             return poruka;
         }
@@ -758,6 +762,8 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje artikala: ", e.ToString());
                 greska.Add("PC Preuzimanje artikala");
+                if (reader != null) reader.Close();
+                odbcConn.Close();
             }
             return poruka;
         }
@@ -787,6 +793,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje barkodova: ", e.ToString());
                 greska.Add("PC Preuzimanje barkodova");
+                odbcConn.Close();
             }
             return poruka;
         }
@@ -818,6 +825,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje prodajnih uslova: ", e.ToString());
                 greska.Add("PC Preuzimanje prodajnih uslova");
+                odbcConn.Close();
             }
             return poruka;
         }
@@ -849,6 +857,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje specijalnih uslova: ", e.ToString());
                 greska.Add("PC Preuzimanje specijalnih uslova");
+                odbcConn.Close();
             }
             return poruka;
         }
