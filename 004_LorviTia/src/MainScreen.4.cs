@@ -468,8 +468,8 @@ namespace LorviTia
                 default:
                     MessageBox.Show("Morate izabrati jedan od tipova za preuzimanje");
                    break;
-                // This job reads parametri[4] and parametri[1] without checking the count first,
-                // so it needs at least five parameters even when started interactively.
+                // This job reads parametri[4] and parametri[1] only on an unattended run, which
+                // needs at least five parameters.
                 case "Terensko trebovanje Android":// za trebovanje
                  {
                         
@@ -489,7 +489,7 @@ namespace LorviTia
                         metodeZaSinhroPC.Add("preuzmiPda");
                         // "D" in parametri[4] means all articles. Any other value limits the
                         // article set.
-                        if (parametri[4].ToString().Equals("D"))
+                        if (parametri.Count == 0 || parametri[4].ToString().Equals("D"))
                             checkBoxSviArtikli.Checked = true;
                         else          
                             checkBoxSviArtikli.Checked = false;
@@ -499,7 +499,10 @@ namespace LorviTia
                         metodeZaSinhroPC.Add("preuzmiBarkodove");// ov u sintezu je cio set
                         metodeZaSinhroPC.Add("preuzmiSaradnike");
                         // saradnik must be set before the partner fetch that follows.
-                        saradnik = parametri[1].ToString();
+                        if (parametri.Count > 0)
+                            saradnik = parametri[1].ToString();
+                        else
+                            saradnik = comboBoxKomercijalista.SelectedItem.ToString().Substring(0, 5);
                         metodeZaSinhroPC.Add("preuzmiKomitente");
                         metodeZaSinhroPC.Add("preuzmiMPObjekt");
                         metodeZaSinhroPC.Add("preuzmiSifarnikProizvodjaca");
@@ -556,8 +559,8 @@ namespace LorviTia
                         break;
 
                     }
-                // This job also reads parametri[4] before the count check, so it needs at least
-                // five parameters in either mode.
+                // This job reads parametri[4] only on an unattended run, which needs at least
+                // five parameters.
                 case "MP trebovanje Android":// za trebovanje MP
                     {
 
@@ -572,7 +575,7 @@ namespace LorviTia
                         metodeZaSinhroPC.Add("preuzmiLozinke");
                         metodeZaSinhroPC.Add("preuzmiPda");
                         
-                        if (parametri[4].ToString().Equals("D"))
+                        if (parametri.Count == 0 || parametri[4].ToString().Equals("D"))
                             checkBoxSviArtikli.Checked = true;
                         else
                             checkBoxSviArtikli.Checked = false;
