@@ -187,6 +187,7 @@ namespace LorviTia
                         pripremaBaze();
                         MessageBox.Show("Došlo je do greške prilikom upisa u bazu. Pogledajte log fajl", "Obavestenje");
                         Application.Exit();
+                        return;
                     }
                 }
                 #region [Kopiranje na uredjaj]
