@@ -150,9 +150,10 @@ namespace LorviTia
             {
                 // On failure, the log gets the number of rows updated so far plus the exception.
                 // Because the transaction is not committed, none of those updates are kept,
-                // including the reset to 0. Nothing is added to greska here.
+                // including the reset to 0. greska gets a short message for the caller.
                 sify = count.ToString() + ex.ToString();
                 fn.upisiLog(sify, "");
+                greska.Add("Neuspeo upis vp zalihe");
             }
             finally
             {
