@@ -80,14 +80,14 @@ namespace LorviTia
 					aKomit.Add(reader[9].ToString().Trim()); 
 					aKomit.Add(reader[10].ToString().Trim());
 				}
-				// Close is skipped when an exception is thrown, so the connection stays open and
-				// the next Open on it can fail.
+				// When an exception is thrown, the catch closes the connection instead.
 				odbcConn.Close();
 			}
 			catch (Exception e)
 			{
 				fn.upisiLog("PC Preuzimanje komitenata: ", e.ToString());
 				greska.Add("PC Preuzimanje komitenata");
+				odbcConn.Close();
 			}
 
 			return retVal;
@@ -105,7 +105,7 @@ namespace LorviTia
 			{
 				// Outlets are filtered by rep only in per-rep mode with parameter 6 set to "1",
 				// the same condition that picks the outlet-based customer query.
-				if (saradnik != "Kupci" && parametri.Count > 6 && parametri[6].ToString().Equals("1"))
+				if (saradnik != "Kupci" && saradnik != "Dobavljaci" && parametri.Count > 6 && parametri[6].ToString().Equals("1"))
 				{
 					sql = "SELECT mo_sifkom, mo_sifobj, mo_adresa, mo_telefon, mo_mesto FROM mpobjekt WHERE mo_komerc = :saradnik ORDER BY mo_sifkom ";
 					poSaradniku = true;
@@ -135,6 +135,7 @@ namespace LorviTia
 			{
 				fn.upisiLog("PC Preuzimanje mp objekata komitenata: ", e.ToString());
 				greska.Add("PC Preuzimanje mp objekata komitenata");
+				odbcConn.Close();
 			}
 
 			return retVal;
@@ -227,7 +228,7 @@ namespace LorviTia
 				// The item query repeats the header's document type, branch and date limits so the
 				// items match the headers. Quantity is multiplied by ro_tp and rounded to 2
 				// decimals; for example, 3 × 0.333 gives 1.00.
-				sql = "SELECT vp_magacin, vp_datum, vp_sifdok, vp_brojdok, vp_sifra, round(vp_kol * ro_tp, 2), vp_magcena, CASE(vp_marza) WHEN 0 THEN '' END, vp_sifposl, vp_lice, vp_rabat, vp_akc FROM roba, PG" + poslGod + ".VBR_PROM, PG" + poslGod + ".ROB_DOK WHERE rd_sifdok+rd_brojdok = vp_sifdok+vp_brojdok AND rd_sifdok = '20' AND rd_sifvdok = '01' AND rd_siffil = vp_sifposl AND rd_siffil = :filijala AND RD_NALOG = '' AND vp_sifra = ro_sifra AND vp_kol > 0 AND vp_datum >= '" + dbDatumDanas(brojDana) + "'";
+				sql = "SELECT vp_magacin, vp_datum, vp_sifdok, vp_brojdok, vp_sifra, round(vp_kol * ro_tp, 2), vp_magcena, CASE(vp_marza) WHEN 0 THEN '' END, vp_sifposl, vp_lice, vp_rabat, vp_akc FROM roba, PG" + poslGod + ".VBR_PROM, PG" + poslGod + ".ROB_DOK WHERE rd_sifdok+rd_brojdok = vp_sifdok+vp_brojdok AND rd_sifdok = '20' AND rd_sifvdok = '01' AND rd_siffil = vp_sifposl AND rd_siffil = :filijala AND (RD_NALOG = '' OR RD_NALOG = '      ') AND vp_sifra = ro_sifra AND vp_kol > 0 AND vp_datum >= '" + dbDatumDanas(brojDana) + "'";
 				odbcConn.Open();
 				command = new AdsCommand(sql, odbcConn);
 				command.Parameters.Add(new AdsParameter("filijala", filijala));
@@ -256,6 +257,7 @@ namespace LorviTia
 			{
 				fn.upisiLog("PC Preuzimanje porucenih vp trebovanja: ", e.ToString());
 				greska.Add("PC Preuzimanje porucenih vp trebovanja");
+				odbcConn.Close();
 			}
 
 			return retVal;
@@ -357,6 +359,7 @@ namespace LorviTia
 			{
 				fn.upisiLog("PC Preuzimanje porucenih mp trebovanja: ", e.ToString());
 				greska.Add("PC Preuzimanje porucenih mp trebovanja");
+				odbcConn.Close();
 			}
 
 			return retVal;
@@ -434,6 +437,7 @@ namespace LorviTia
 			{
 				fn.upisiLog("PC Preuzimanje prezentacija: ", e.ToString());
 				greska.Add("PC Preuzimanje prezentacija");
+				odbcConn.Close();
 			}
 
 			return retVal;
@@ -463,6 +467,7 @@ namespace LorviTia
 			{
 				fn.upisiLog("PC Preuzimanje robnih tipova: ", e.ToString());
 				greska.Add("PC Preuzimanje robnih tipova");
+				odbcConn.Close();
 			}
 
 			return retVal;
@@ -493,6 +498,7 @@ namespace LorviTia
 			{
 				fn.upisiLog("PC Preuzimanje proizvodjaca: ", e.ToString());
 				greska.Add("PC Preuzimanje proizvodjaca");
+				odbcConn.Close();
 			}
 
 			return retVal;
@@ -503,9 +509,10 @@ namespace LorviTia
 		// Šifarnik MP_objekata tipa 'R'
 		private string preuzmiSifMPOB()
 		{
-			// The list is cleared but the combo box is not, so a second call adds duplicate items
-			// to it.
+			// The list and the combo box are both cleared, so a second call does not add
+			// duplicate items.
 			aMPObjekti.Clear();
+			comboBoxMPObj.Items.Clear();
 			string retVal = "";
 			// This method has no try/catch; a database error reaches the caller and the connection
 			// stays open.
@@ -611,6 +618,7 @@ namespace LorviTia
 			{
 				fn.upisiLog("PC Preuzimanje strukture poslovnica: ", e.ToString());
 				greska.Add("PC Preuzimanje strukture poslovnica");
+				odbcConn.Close();
 			}
 
 			return retVal;
