@@ -648,6 +648,7 @@ namespace MeldaLix.View
 			this.Text = "Unos";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.Load += new System.EventHandler(this.Popis_Load);
+			this.Closed += new System.EventHandler(this.Popis_Closed);
 			this.ResumeLayout(false);
 		}
 		#endregion
