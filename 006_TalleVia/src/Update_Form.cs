@@ -115,9 +115,13 @@ namespace TalleVia {
                     try {
                         if (iFilesToDownload > 0) {
                             Parametri.url = "http://" + sUpdateHost + "//download/Tortara/Update/Tortara.exe.config";
-                            Parametri.fileName = sCurrentDir + "\\Tortara.exe.config";
+                            Parametri.fileName = sCurrentDir + "\\TortaraNEW.exe.config";
                             backgroundWorker1.RunWorkerAsync();
                         } else {
+
+                            File.Delete(sCurrentDir + "\\Tortara.exe.config");
+
+                            File.Move(sCurrentDir + "\\TortaraNEW.exe.config", sCurrentDir + "\\Tortara.exe.config");
 
                             File.Move(sCurrentDir + "\\Tortara.exe", sCurrentDir + "\\TortaraOLD.exe");
 
@@ -181,9 +185,7 @@ namespace TalleVia {
                 successDownload = true;
             } catch (Exception ex) {
 
-                Cursor.Current = Cursors.Default;
-                this.progressBarDownload.Visible = false;
-                this.labelDownloadedKB.Visible = false;
+                this.Invoke(new EventHandler(HideDownloadProgress));
 
                 MessageBox.Show(ex.ToString());
                 successDownload = false;
@@ -204,6 +206,12 @@ namespace TalleVia {
                 e.Cancel = true;
             }
 
+        }
+
+        private void HideDownloadProgress(object sender, EventArgs e) {
+            Cursor.Current = Cursors.Default;
+            this.progressBarDownload.Visible = false;
+            this.labelDownloadedKB.Visible = false;
         }
 
         private void buttonZatvori_Click(object sender, EventArgs e) {
