@@ -529,6 +529,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje mp trebovanja: ", e.ToString());
                 greska.Add("PC Preuzimanje mp trebovanja");
+                odbcConn.Close();
             }
             return vratiError;
         }
@@ -611,6 +612,7 @@ namespace LorviTia
             {
                 fn.upisiLog("PC Preuzimanje saradnika: ", e.ToString());
                 greska.Add("PC Preuzimanje saradnika");
+                odbcConn.Close();
             }
             return vratiError;
         }
