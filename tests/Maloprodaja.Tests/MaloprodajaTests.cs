@@ -167,6 +167,8 @@ namespace Maloprodaja.Tests
             using (TrebovanjeMP t = new TrebovanjeMP("001", "01", Ekran))
             {
                 t.Show();
+                // Enter in the quantity box before any article is looked up does nothing
+                Assert.Empty(Radi(() => Pozovi(t, "textBoxKolicina_KeyPress", null, new KeyPressEventArgs('\r'))));
                 var poruke = Radi(() => Pozovi(t, "buttonIzborDob_Click", null, EventArgs.Empty), Korak<KupacSelektor>(k =>
                 {
                     Kucaj(k, "textBoxKup", "Ml", "buttonPronadji_Click");

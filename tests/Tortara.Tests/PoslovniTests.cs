@@ -123,6 +123,9 @@ namespace Tortara.Tests
             Assert.Equal(1, mp.sveUpisano("000123", "02"));
             Assert.Equal(1, mp.update("A2", "2", "000123", "02", "07"));
             Assert.Equal(0, mp.sveUpisano("000123", "02"));
+            // a line not yet counted (null checked quantity) keeps its document unfinished
+            Sql("INSERT INTO vbr_prom (vp_sifdok, vp_brojdok, vp_sifposl, vp_sifra, vp_kol) VALUES ('1R', '000124', '02', 'A1', '5')");
+            Assert.Equal(1, mp.sveUpisano("000124", "02"));
 
             Assert.Equal(14, mp.slanjePrimljenihKol().Count);
             ArrayList poslati = mp.oznaciPrenos();
