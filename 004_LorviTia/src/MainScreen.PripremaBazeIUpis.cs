@@ -127,7 +127,7 @@ namespace LorviTia
         #region [Upis u Android bazu]
         /// <summary>
         /// Zajednicki upis za Android tabele: lista je ravna, korak vrednosti po redu, sve u jednoj
-        /// transakciji na konekciji sqlite, kao upisi u MainScreen.7.cs.
+        /// transakciji na konekciji sqlite, kao upisi u MainScreen.UpisAndroid.cs.
         /// </summary>
         private void upisiTabeluA(ArrayList lista, int korak, string insert, string opis)
         {
