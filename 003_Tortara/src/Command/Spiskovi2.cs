@@ -140,28 +140,28 @@ namespace Tortara.Command
             return fl;
 
         }
-        public void dodajStavku(string p1, string p2, string p3, string p4, string p5)
+        public void dodajStavku(string sifra, string kol, string dob, string mpo, string brrac)
         {
 
             SqlCeParameter popSifra = new SqlCeParameter();
             popSifra.ParameterName = "@popis1";
-            popSifra.Value = p1;
+            popSifra.Value = sifra;
 
             SqlCeParameter popKol = new SqlCeParameter();
             popKol.ParameterName = "@popis2";
-            popKol.Value = p2;
-
-            SqlCeParameter popMPO = new SqlCeParameter();
-            popMPO.ParameterName = "@popis3";
-            popMPO.Value = p3;
+            popKol.Value = kol;
 
             SqlCeParameter popDob = new SqlCeParameter();
-            popDob.ParameterName = "@popis4";
-            popDob.Value = p4;
+            popDob.ParameterName = "@popis3";
+            popDob.Value = dob;
+
+            SqlCeParameter popMPO = new SqlCeParameter();
+            popMPO.ParameterName = "@popis4";
+            popMPO.Value = mpo;
 
             SqlCeParameter popBrRac = new SqlCeParameter();
             popBrRac.ParameterName = "@popis5";
-            popBrRac.Value = p5;
+            popBrRac.Value = brrac;
 
             SqlCeParameter pop6 = new SqlCeParameter();
             pop6.ParameterName = "@popis6";
@@ -176,8 +176,8 @@ namespace Tortara.Command
             {
                 this.insCmd.Parameters.Add(popSifra);
                 this.insCmd.Parameters.Add(popKol);
-                this.insCmd.Parameters.Add(popMPO);
                 this.insCmd.Parameters.Add(popDob);
+                this.insCmd.Parameters.Add(popMPO);
                 this.insCmd.Parameters.Add(popBrRac);
                 this.insCmd.Parameters.Add(pop6);
 
