@@ -24,8 +24,8 @@ namespace LorviTia.Tests
         public Radno()
         {
             string repo = Path.GetDirectoryName(typeof(Radno).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(repo, "004_LorviTia"))) repo = Path.GetDirectoryName(repo);
-            string program = Path.Combine(repo, "004_LorviTia");
+            while (!Directory.Exists(Path.Combine(repo, "LorviTia"))) repo = Path.GetDirectoryName(repo);
+            string program = Path.Combine(repo, "LorviTia");
             Directory.CreateDirectory(Path.Combine(Folder, "Settings"));
             Directory.CreateDirectory(Path.Combine(Folder, "Command"));
             Directory.CreateDirectory(Path.Combine(Folder, "Update"));
