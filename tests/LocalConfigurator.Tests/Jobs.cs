@@ -140,6 +140,9 @@ namespace LocalConfigurator.Tests
             Field<MenuItem>(f, "menuItemFile").MenuItems.Cast<MenuItem>().First(m => (m.Tag as string) == a).PerformClick();
             Assert.Equal("A", Ssid(Field<XmlDocument>(f, "_XDoc")));
             Assert.Equal(new[] { a, b }, Recent(f));
+            // a malformed file leaves the configuration in memory as it was
+            Call(f, "DeserializeCfg", Write("c.xml", "<TERMINAL"), false);
+            Assert.Equal("A", Ssid(Field<XmlDocument>(f, "_XDoc")));
             f.Close();
 
             frmMain again = Start("OPEN:" + b);
