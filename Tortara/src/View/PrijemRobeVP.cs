@@ -55,7 +55,7 @@ namespace Tortara.View
             string datum = "";
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                datum = dt.Rows[i][2].ToString();
+                datum = Convert.ToString(dt.Rows[i][2], System.Globalization.CultureInfo.InvariantCulture);
 
                 // The text before the last slash is kept; with a value such as "3/14/2024 0:00:00"
                 // that leaves "3/14". Text without a slash throws here.
