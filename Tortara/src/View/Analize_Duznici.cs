@@ -396,19 +396,32 @@ namespace Tortara.View
                     porukaPreuzimanje = "Podaci preuzeti";
                 }
 
-                try
-                {
-                    this.labelStatusPreuzimanja.Invoke(new System.EventHandler(updateLabelStatus));
-                }
-                catch (ObjectDisposedException)
-                {
-                    return;
-                }
-                catch (InvalidOperationException)
+                if (!prikaziStatus())
                 {
                     return;
                 }
                 System.Threading.Thread.Sleep(1000);
+            }
+        }
+
+        /// <summary>
+        /// Shows porukaPreuzimanje on the UI thread; false once the form is closed, so the worker
+        /// thread can stop.
+        /// </summary>
+        private bool prikaziStatus()
+        {
+            try
+            {
+                this.labelStatusPreuzimanja.Invoke(new System.EventHandler(updateLabelStatus));
+                return true;
+            }
+            catch (ObjectDisposedException)
+            {
+                return false;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
             }
         }
 
@@ -676,15 +689,7 @@ namespace Tortara.View
                     porukaPreuzimanje = "Podaci preuzeti";
                 }
 
-                try
-                {
-                    this.labelStatusPreuzimanja.Invoke(new System.EventHandler(updateLabelStatus));
-                }
-                catch (ObjectDisposedException)
-                {
-                    return;
-                }
-                catch (InvalidOperationException)
+                if (!prikaziStatus())
                 {
                     return;
                 }
