@@ -65,6 +65,7 @@ namespace LorviTia.Tests
             string uredjaj = Path.Combine(r.Folder, "uredjaj");
             Directory.CreateDirectory(Path.Combine(uredjaj, "Backup", "Command"));
             Environment.SetEnvironmentVariable("RAPI_DEVICE_DIR", uredjaj);
+            Radno.Vrednost(Path.Combine(r.Folder, "erp", "ads", "maticna.db"), "INSERT INTO bar_kod VALUES ('8600000000028', '000102', 1)");
             MainScreen forma = new MainScreen(new ArrayList());
             Radno.Pozovi(forma, "MainScreen_Load", forma, EventArgs.Empty);
 
@@ -76,6 +77,8 @@ namespace LorviTia.Tests
 
             Assert.Contains("Preuzeto artikala : 3", rezultat.Items.Cast<object>());
             Assert.Equal("3", Radno.Vrednost(Path.Combine(uredjaj, "Backup", "Command", "Tortara.sdf"), "SELECT COUNT(*) FROM roba"));
+            // a barcode listed twice in the ERP reaches the device once
+            Assert.Equal("1", Radno.Vrednost(Path.Combine(uredjaj, "Backup", "Command", "Tortara.sdf"), "SELECT COUNT(*) FROM bar_kod WHERE bc_barkod = '8600000000028'"));
             Assert.False(File.Exists(Path.Combine("Command", "Tortara" + Radno.Id + ".sdf")));
 
             Radno.Pozovi(forma, "buttonUspostaviVezu_Click", forma, EventArgs.Empty);
