@@ -52,6 +52,34 @@ namespace Maloprodaja.Tests
             }
         }
 
+        /// <summary>A row clicked, then the highlight moved by the arrow keys: Enter opens the highlighted document.</summary>
+        [Fact]
+        public void PrijemRobe_EnterOtvaraIstaknutiDokument()
+        {
+            using (Main main = new Main("001", "Petar Petrović", "01", Ekran, ""))
+            {
+                string zaglavlje = null;
+                Radi(() => Pozovi(main, "preuzmiDokumentaMp"),
+                    Korak<PrijemRobeMpOnLine>(f =>
+                    {
+                        DataTable podaci = (DataTable)Polje(f, "podaci");
+                        DataRow drugi = podaci.NewRow();
+                        drugi.ItemArray = podaci.Rows[0].ItemArray;
+                        drugi[4] = "XY000009";
+                        podaci.Rows.Add(drugi);
+                        DataGrid grid = (DataGrid)Polje(f, "dataGrid1");
+                        grid.CurrentCell = new DataGridCell(0, 0);
+                        Pozovi(f, "dataGrid1_Click", null, EventArgs.Empty);
+                        grid.CurrentRowIndex = 1;
+                        Pozovi(f, "dataGrid1_KeyPress", null, new KeyPressEventArgs('\r'));
+                        zaglavlje = (string)Polje(f, "brDokHeader");
+                        f.Close();
+                    }),
+                    Korak<PrijemRobeMpStavkeOnLine>(f => f.Close()));
+                Assert.Equal("XY 000009", zaglavlje);
+            }
+        }
+
         [Fact]
         public void PrijemZaCentralu_JosNijeDovrsen()
         {

@@ -144,6 +144,9 @@ namespace Tortara.Tests
                 Assert.True(p.sacuvaj("ProveriServer", "00"));
                 Assert.Equal("0", p.procitaj("ProveriServer"));
                 using (new Main("07", "Pera", "01", "240320", "")) { }
+                // with checking off, a device loaded for customer requisitions still has no retail menu
+                using (Main main = new Main("07", "Pera", "01", "240320", "Trebovanje Kupca"))
+                    Assert.False(((MenuItem)Polje(main, "menuMP")).Enabled);
             }
         }
     }

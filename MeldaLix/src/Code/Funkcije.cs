@@ -21,11 +21,13 @@ namespace MeldaLix.Code
 		}
 
 		/// <summary>
-		/// Output is appended to stringToConvert, which is never reset. A second call on the same
-		/// instance returns both inputs joined.
+		/// Output is built in stringToConvert, reset at each call, so a second call on the same
+		/// instance returns only its own input.
 		/// </summary>
 		public string asciiUtf8(string string2Encode)
 		{
+			stringToConvert = "";
+			ascii2 = "";
 			for (int i = 0; i < string2Encode.Length; i++)
 			{
 				// find the String's Ascii values and return
@@ -83,16 +85,17 @@ namespace MeldaLix.Code
 			bool vratiti = false;
 			
 			TortaraService ws = new TortaraService();
-			string ipAdresa = getIp();
-
-			int ptnIndex = ipAdresa.IndexOf(":");
-			// A port is added only when no colon appears after the first character, e.g. "host"
-			// becomes "host:8080".
-			ipAdresa = (ptnIndex < 1) ? ipAdresa + ":8080" : ipAdresa;
-
-			ws.Url = "http://" + ipAdresa + "/Tortara/TortaraService?WSDL";
 			try
 			{
+				// A missing or empty settings file throws here and counts as failure.
+				string ipAdresa = getIp();
+
+				int ptnIndex = ipAdresa.IndexOf(":");
+				// A port is added only when no colon appears after the first character, e.g. "host"
+				// becomes "host:8080".
+				ipAdresa = (ptnIndex < 1) ? ipAdresa + ":8080" : ipAdresa;
+
+				ws.Url = "http://" + ipAdresa + "/Tortara/TortaraService?WSDL";
 				string odgovor = "";
 
 				odgovor = ws.testConnection(getDeviceID());

@@ -30,6 +30,7 @@ namespace Tortara.Code
         public string asciiUtf8(string string2Encode)
         {
             stringToConvert = "";
+            ascii2 = "";
             for (int i = 0; i < string2Encode.Length; i++)
             {
                 char character = string2Encode[i];

@@ -264,8 +264,8 @@ namespace Tortara.View
                     }
 
                     // If creating the service failed above, tortaraService is null or left over
-                    // from an earlier run, and this call throws into the log; li then stays empty
-                    // and only the total row is built.
+                    // from an earlier run, and this call throws into the log; the failure is shown
+                    // and the steps stop, so no empty list is reported as downloaded.
                     try
                     {
                         object[] lo = tortaraService.getDuzniciRobno(fn.getDeviceID(), lice, "0", brojDana);
@@ -275,6 +275,9 @@ namespace Tortara.View
                     {
                         fn.upisiLog("Greska preuzimanje specifikacije duznika: ", xex.ToString());
                         fn.posaljiLog();
+                        porukaPreuzimanje = "Neuspelo preuzimanje podataka";
+                        prikaziStatus();
+                        return;
                     }
 
 

@@ -468,6 +468,8 @@ namespace Tortara.View
         {
             if (e.KeyChar == (char)13)
             {                
+                // The arrow keys move the highlight without a click: Enter opens the highlighted row.
+                if (red > -1) selektovanRed(dataGrid1.CurrentRowIndex);
                 this.sIzabraniMagacini = "";
                
                 // A stored "Magacin" setting skips the service query and the picker. Without one,

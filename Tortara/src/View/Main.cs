@@ -131,20 +131,6 @@ namespace Tortara.View
 
                 deviceScreen = fn.deviceScreen();
 
-                // On a device loaded for customer requisitions, the whole retail menu is disabled.
-                if(tipProjekta.Equals("Trebovanje Kupca"))
-                {
-                    this.menuMP.Enabled = false;
-                }
-
-                // The screen string must have at least three characters. Screens that do not start
-                // with "480" get the short "VP"/"MP" menu titles so they fit.
-                if (!(deviceScreen.Substring(0, 3)).Equals("480"))
-                {
-                    this.menuVP.Text = "VP";
-                    this.menuMP.Text = "MP";                 
-                }
-
             }
             else
             {
@@ -164,6 +150,21 @@ namespace Tortara.View
                 }
 
                 
+            }
+
+            // On a device loaded for customer requisitions, the whole retail menu is disabled,
+            // whether or not the server is checked.
+            if(tipProjekta.Equals("Trebovanje Kupca"))
+            {
+                this.menuMP.Enabled = false;
+            }
+
+            // The screen string must have at least three characters. Screens that do not start
+            // with "480" get the short "VP"/"MP" menu titles so they fit.
+            if (!(deviceScreen.Substring(0, 3)).Equals("480"))
+            {
+                this.menuVP.Text = "VP";
+                this.menuMP.Text = "MP";                 
             }
 
             // With password checking on ("D"), protected actions start out blocked. Otherwise the

@@ -419,6 +419,8 @@ namespace Tortara.View
             // Enter in the grid does the same as the Stavke button.
             if (e.KeyChar == '\r')
             {
+                // The arrow keys move the highlight without a click: Enter opens the highlighted row.
+                if (red > -1) selektovanRed(dataGrid1.CurrentRowIndex);
                 if (!brDokHeader.Equals(string.Empty))
                 {
                     Cursor.Current = Cursors.WaitCursor;

@@ -425,6 +425,8 @@ namespace Tortara.View
             // Enter on the grid does the same as the Stavke button.
             if (e.KeyChar == (char)13)
             {
+                // The arrow keys move the highlight without a click: Enter opens the highlighted row.
+                if (red > -1) selektovanRed(dataGrid1.CurrentRowIndex);
                 sIzabraniMagacini = "";
                 preuzmiMagacine();
 

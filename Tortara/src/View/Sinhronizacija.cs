@@ -1024,11 +1024,10 @@ namespace Tortara.View
                                                 return;
                                             else
                                             {
-                                                // This call is outside the inner try. An exception
-                                                // thrown here is not caught by the catch below.
-                                                string pom = this.tortaraService.setTrebovanje(fn.getDeviceID(), tr.ToArray(), str.ToArray(), brStr.ToArray(), this.lice, this.mozeMinus);
                                                 try
                                                 {
+                                                    // A failed call is reported by the catch below.
+                                                    string pom = this.tortaraService.setTrebovanje(fn.getDeviceID(), tr.ToArray(), str.ToArray(), brStr.ToArray(), this.lice, this.mozeMinus);
                                                     // Unlike the other sends, a reply of zero also
                                                     // counts as success here.
                                                     if (short.Parse(pom) >= 0)

@@ -747,7 +747,8 @@ namespace Tortara.View
                         }
                         catch (Exception exc)
                         {
-                            fn.upisiLog("Neuspelo selektovanje stavke: ", sifK + " / " + dt.Rows[0][0].ToString() + " / " + dt.Rows[0][8].ToString() + " / " + dt.Rows[0][9].ToString() + " / " + dt.Rows[0][10].ToString() + " / " + exc.ToString());
+                            // A failed lookup leaves dt empty, so the item's values are logged only when it has a row.
+                            fn.upisiLog("Neuspelo selektovanje stavke: ", sifK + " / " + (dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() + " / " + dt.Rows[0][8].ToString() + " / " + dt.Rows[0][9].ToString() + " / " + dt.Rows[0][10].ToString() + " / " : "") + exc.ToString());
                             MessageBox.Show("Neuspelo selektovanje stavke. Pokušajte ponovo ", "Obaveštenje 87", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             resetujUnos();
                         }
@@ -1248,7 +1249,19 @@ namespace Tortara.View
                     }
                     // One balance is expected per term day. uValuti[j] is read for each entry of
                     // val.
-                    uValuti.AddRange(tortaraService.getKomitValuta(fn.getDeviceID(), sifK.Trim(),valDana));
+                    try
+                    {
+                        uValuti.AddRange(tortaraService.getKomitValuta(fn.getDeviceID(), sifK.Trim(),valDana));
+                    }
+                    catch (Exception exc)
+                    {
+                        // On this worker thread an uncaught failure would end the program: the
+                        // status shows it and the steps stop.
+                        fn.upisiLog("Neuspelo preuzimanje podvaluta: ", exc.ToString());
+                        Message = "Podvalute nisu preuzete";
+                        textBoxNBSStatus.Invoke(new EventHandler(updateStatus));
+                        return;
+                    }
                     // Only the first balance is stored locally. The combo is refreshed only when
                     // that write reports at least one row.
                     int n_ = km.upisiValutu(sifK, uValuti[0].ToString());

@@ -745,8 +745,9 @@ namespace Tortara.View
                     pdv10 = (osn10 - rab10) * 0.1;
                 }
             }
-            // suma is the base before discount. It is also the amount passed to zatvoriTrebovanje.
-            this.suma = osn20 + osn10;
+            // suma is the base less discount, the base the tax is computed on. It is also the
+            // amount passed to zatvoriTrebovanje.
+            this.suma = osn20 - rab20 + osn10 - rab10;
             this.sumaPdv = pdv20 + pdv10;
             this.labelTotal.Text = String.Format("{0:N}", suma) + " dinara";
             this.labelTotalPdv.Text = String.Format("{0:N}", sumaPdv) + " dinara";
